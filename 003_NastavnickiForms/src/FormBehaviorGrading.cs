@@ -2,7 +2,7 @@
 using DataLogic;
 using DataLogic.DBQueries;
 using DataLogic.Model;
-using DataLogic.Types;
+using static DataLogic.Types;
 using Nastavnicki.Classes;
 using Nastavnicki.Properties;
 using System;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataLogic;
 using DataLogic.DBQueries;
-using DataLogic.Types;
+using static DataLogic.Types;
 using Nastavnicki.Classes;
 
 namespace Nastavnicki.Forms

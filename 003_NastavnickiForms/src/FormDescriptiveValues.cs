@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DataLogic;
 using DataLogic.DBQueries;
-using DataLogic.Types;
+using static DataLogic.Types;
 using Nastavnicki.Classes;
 
 namespace Nastavnicki.Forms

@@ -1,7 +1,7 @@
 using BussinessLogic;
 using DataLogic;
 using DataLogic.DBQueries;
-using DataLogic.Types;
+using static DataLogic.Types;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 using DataLogic;
 using DataLogic.DBQueries;
-using DataLogic.Types;
+using static DataLogic.Types;
 using Nastavnicki.Classes;
 using System;
 using System.Collections.Generic;

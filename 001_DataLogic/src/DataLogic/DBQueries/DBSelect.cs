@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
-using Types;
+using static DataLogic.Types;
 using Nastavnicki.Classes;
 
 namespace DataLogic.DBQueries
