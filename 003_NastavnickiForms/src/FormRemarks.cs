@@ -1,4 +1,3 @@
-using BussinessLogic;
 using DataLogic;
 using DataLogic.DBQueries;
 using static DataLogic.Types;

@@ -1,4 +1,3 @@
-using BussinessLogic;
 using System;
 using System.Windows.Forms;
 using Nastavnicki.Classes;
