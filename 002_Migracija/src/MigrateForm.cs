@@ -108,10 +108,10 @@ namespace Migracija
 
         private void ShowOkButton()
         {
-            if (this.btnOk.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 ShowOkButtonDelegate d = new ShowOkButtonDelegate(ShowOkButton);
-                this.btnOk.Invoke(d);
+                this.Invoke(d);
             }
             else
             {
