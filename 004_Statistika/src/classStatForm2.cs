@@ -39,7 +39,7 @@ namespace Statistika
         /// </summary>
         private class Students
         {
-            private List<Student.StudentSubjectData> allStudentSubjects;
+            private List<Classes.Student.StudentSubjectData> allStudentSubjects;
             private string name;
             private int rbr;
             private decimal avg;
@@ -48,7 +48,7 @@ namespace Statistika
             private int numberOfSubjects;
             private bool isNotGraded;
 
-            public Students(List<Student.StudentSubjectData> allStudentSubjects, int numberOfSubjects, string name,
+            public Students(List<Classes.Student.StudentSubjectData> allStudentSubjects, int numberOfSubjects, string name,
                 int rbr
                 , decimal avg, int numberOfNegative, bool hasFailedNotice, bool isNotGraded)
             {
@@ -66,17 +66,17 @@ namespace Statistika
             /// An empty subject list is replaced with 25 blank entries (ID 0, empty grade), so
             /// callers always get a list to index into.
             /// </summary>
-            public List<Student.StudentSubjectData> GetStudentSubjects()
+            public List<Classes.Student.StudentSubjectData> GetStudentSubjects()
             {
                 if (allStudentSubjects.Count > 0)
                 {
                     return allStudentSubjects;
                 }
 
-                allStudentSubjects = new List<Student.StudentSubjectData>();
+                allStudentSubjects = new List<Classes.Student.StudentSubjectData>();
                 for (int i = 0; i < 25; i++)
                 {
-                    allStudentSubjects.Add(new Student.StudentSubjectData(0, "", 0));
+                    allStudentSubjects.Add(new Classes.Student.StudentSubjectData(0, "", 0));
                 }
 
                 return allStudentSubjects;
@@ -89,7 +89,7 @@ namespace Statistika
             public string GetStudentSubjectFinalGrade(int subjectID)
             {
                 string retVal = "";
-                foreach (Student.StudentSubjectData studentSubject in this.allStudentSubjects)
+                foreach (Classes.Student.StudentSubjectData studentSubject in this.allStudentSubjects)
                 {
                     if (studentSubject.GetSubjectID() == subjectID)
                     {
@@ -376,10 +376,10 @@ namespace Statistika
                 // getStudents must run before getSubjects, and both before the loops below. They
                 // set numberOfStudents and numberOfSubjects, which bound the loops.
                 subjects = getSubjects();
-                Student student;
+                Classes.Student student;
                 for (int i = 0; i < numberOfStudents; i++)
                 {
-                    student = new Student(students[i], conn,
+                    student = new Classes.Student(students[i], conn,
                         classComboBox.Text, Helper.GetGradeType(mgRadioButton.Checked, fgRadioButton.Checked,
                             tgRadioButton.Checked), firstRadioButton.Checked);
                     allStudentsComplete[i] = new Students(student.GetStudentSubjects(), student.GetNumberOfSubjects(),
