@@ -512,9 +512,11 @@ namespace Statistika.Classes
                 setConcludedGrades();
                 doGradeStats();
             }else if(gradeType.Equals(GradeType.MomentGrade)) {
-                setGrades();
                 FinalizeGrades();
                 doGradeStats();
+                // After the per-pupil statistics, so that numberOfGrades counts every grade row
+                // for setAverage.
+                setGrades();
             } else {
                 setTrisemesterGrades();
                 doGradeStats();
