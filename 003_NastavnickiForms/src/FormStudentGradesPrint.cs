@@ -107,6 +107,8 @@ namespace Nastavnicki.Forms
             // the first page of a new document.
             pageNumber = 1;
             printDialog.Document = printDocument;
+            // Mono's preview control leaves its own controller on the document; print to the printer.
+            printDocument.PrintController = new StandardPrintController();
             if (withDialog)
             {
                 DialogResult result = printDialog.ShowDialog();
