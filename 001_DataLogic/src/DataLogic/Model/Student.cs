@@ -185,7 +185,7 @@ namespace DataLogic.Model
         /// <summary>
         /// Default slots hold remarks whose value and date are both null.
         /// </summary>
-        private Remark[] remarks = new Remark[7];
+        private Remark[] remarks = new Remark[8];
         #endregion
     }
 }
