@@ -24,7 +24,7 @@ namespace Nastavnicki.Forms
         private LogedPerson logedPerson;
         private string teachersJMBG;
         /// <summary>
-        /// The subject teacher's case (descriptive grading issue): the flag and the subject id.
+        /// The subject teacher's case: the flag is set and the subject id names the teacher's subject.
         /// </summary>
         private bool descriptive;
         private string subjectId;
@@ -52,7 +52,7 @@ namespace Nastavnicki.Forms
 
         private void makeButtons()
         {
-            foreach (string studentJMBG in DBSelect.getStudentsByClassId(classId, dbConnection.GetConnection()))
+            foreach (string studentJMBG in descriptive ? DBSelect.getStudentsByClassIdAndSubjectId(classId, subjectId, dbConnection.GetConnection()) : DBSelect.getStudentsByClassId(classId, dbConnection.GetConnection()))
             {
                 Button btn = new Button();
                 btn.FlatAppearance.BorderSize = 0;
@@ -80,6 +80,12 @@ namespace Nastavnicki.Forms
             chosenStudent.BackColor = Color.Yellow;
             btnBehaviour.Enabled = true;
             btnGradesPrint.Enabled = true;
+            if (descriptive && DBSelect.IsDescriptiveSubject(chosenStudent.Tag.ToString(), subjectId, dbConnection.GetConnection()))
+            {
+                FormDescriptiveSubjectGrading formDescriptiveSubjectGrading = new FormDescriptiveSubjectGrading(chosenStudent.Tag.ToString(), subjectId, classId, this, dbConnection);
+                this.Hide();
+                formDescriptiveSubjectGrading.Show();
+            }
         }
 
         private void btnBehaviour_Click(object sender, EventArgs e)

@@ -62,8 +62,22 @@ namespace Nastavnicki.Forms
                 }
                 else
                 {
-                    // Subject teacher (LogedPerson.Teacher): the subject screens come with the
-                    // descriptive grading issue (10).
+                    // A subject teacher is served only for a single subject in a single class:
+                    // there is no chooser of subject or class.
+                    string teachersJMBG = DBSelect.getTeacherJMBG(dbConnection.GetConnection(), pin);
+                    List<string> subjects = DBSelect.getAllTeacherSubjects(teachersJMBG, dbConnection.GetConnection());
+                    if (DBSelect.GetNumberOfTeacherSubjects(dbConnection.GetConnection(), pin) == 1 && !DBSelect.isTeacherSubjectInMoreClasses(dbConnection.GetConnection(), teachersJMBG, subjects[0]))
+                    {
+                        string classId = DBSelect.getTeacherSubjectClass(dbConnection.GetConnection(), teachersJMBG, subjects[0]);
+                        FormClassStudents formClassStudents = new FormClassStudents(dbConnection, DBSelect.GetTermFromDate(dbConnection.GetConnection()), classId, this, this, null, null, LogedPerson.Teacher, teachersJMBG, true, subjects[0]);
+                        this.Hide();
+                        formClassStudents.Show();
+                    }
+                    else
+                    {
+                        FormWarning formWarning = new FormWarning(Helper.SetStringValue("ПОДРЖАН ЈЕ САМО ЈЕДАН ПРЕДМЕТ У ЈЕДНОМ ОДЕЉЕЊУ!", "PODRŽAN JE SAMO JEDAN PREDMET U JEDNOM ODELJENJU!", "ПОДРЖАН ЈЕ САМО ЈЕДАН ПРЕДМЕТ У ЈЕДНОМ ОДЈЕЉЕЊУ!"));
+                        formWarning.ShowDialog(this);
+                    }
                 }
             }
             else
