@@ -1,0 +1,314 @@
+namespace Statistika.Forms
+{
+    partial class generationStatForm2
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.statPanel = new System.Windows.Forms.Panel();
+            this.introLabel1 = new System.Windows.Forms.Label();
+            this.introLabel = new System.Windows.Forms.Label();
+            this.pictureBox0 = new System.Windows.Forms.PictureBox();
+            this.table = new System.Windows.Forms.DataGridView();
+            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.backButton = new System.Windows.Forms.Button();
+            this.goButton = new System.Windows.Forms.Button();
+            this.printButton = new System.Windows.Forms.Button();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.secondRadioButton = new System.Windows.Forms.RadioButton();
+            this.firstRadioButton = new System.Windows.Forms.RadioButton();
+            this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+            this.printStatisticsDocument = new System.Drawing.Printing.PrintDocument();
+            this.mgRadioButton = new System.Windows.Forms.RadioButton();
+            this.fgRadioButton = new System.Windows.Forms.RadioButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.statPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.table)).BeginInit();
+            this.groupBox3.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // statPanel
+            // 
+            this.statPanel.AutoScroll = true;
+            this.statPanel.BackColor = System.Drawing.Color.Gainsboro;
+            this.statPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.statPanel.Controls.Add(this.introLabel1);
+            this.statPanel.Controls.Add(this.introLabel);
+            this.statPanel.Controls.Add(this.pictureBox0);
+            this.statPanel.Controls.Add(this.table);
+            this.statPanel.Location = new System.Drawing.Point(10, 100);
+            this.statPanel.Name = "statPanel";
+            this.statPanel.Size = new System.Drawing.Size(995, 620);
+            this.statPanel.TabIndex = 36;
+            // 
+            // introLabel1
+            // 
+            this.introLabel1.AutoSize = true;
+            this.introLabel1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.introLabel1.Location = new System.Drawing.Point(280, 299);
+            this.introLabel1.Name = "introLabel1";
+            this.introLabel1.TabIndex = 30;
+            this.introLabel1.Text = "просеке свих генерација школе";
+            // 
+            // introLabel
+            // 
+            this.introLabel.AutoSize = true;
+            this.introLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.introLabel.Location = new System.Drawing.Point(280, 280);
+            this.introLabel.Name = "introLabel";
+            this.introLabel.TabIndex = 29;
+            this.introLabel.Text = "Са овом опцијом можете упоредити";
+            // 
+            // pictureBox0
+            // 
+            this.pictureBox0.Location = new System.Drawing.Point(134, 180);
+            this.pictureBox0.Name = "pictureBox0";
+            this.pictureBox0.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.pictureBox0.Size = new System.Drawing.Size(722, 229);
+            this.pictureBox0.TabIndex = 7;
+            this.pictureBox0.TabStop = false;
+            this.pictureBox0.Visible = false;
+            // 
+            // table
+            // 
+            this.table.AllowUserToAddRows = false;
+            this.table.AllowUserToDeleteRows = false;
+            this.table.AllowUserToResizeColumns = false;
+            this.table.AllowUserToResizeRows = false;
+            this.table.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.table.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Column1,
+            this.Column2,
+            this.Column3});
+            this.table.Location = new System.Drawing.Point(303, 20);
+            this.table.Name = "table";
+            this.table.ReadOnly = true;
+            this.table.RowHeadersVisible = false;
+            this.table.RowTemplate.ReadOnly = true;
+            this.table.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.table.Size = new System.Drawing.Size(383, 130);
+            this.table.TabIndex = 6;
+            this.table.Visible = false;
+            // 
+            // Column1
+            // 
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.Column1.DefaultCellStyle = dataGridViewCellStyle1;
+            this.Column1.HeaderText = "Генерација";
+            this.Column1.Name = "Column1";
+            this.Column1.ReadOnly = true;
+            this.Column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column1.Width = 120;
+            // 
+            // Column2
+            // 
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.Column2.DefaultCellStyle = dataGridViewCellStyle2;
+            this.Column2.HeaderText = "Број ученика";
+            this.Column2.Name = "Column2";
+            this.Column2.ReadOnly = true;
+            this.Column2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column2.Width = 120;
+            // 
+            // Column3
+            // 
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.Column3.DefaultCellStyle = dataGridViewCellStyle3;
+            this.Column3.HeaderText = "Просек";
+            this.Column3.Name = "Column3";
+            this.Column3.ReadOnly = true;
+            this.Column3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column3.Width = 120;
+            // 
+            // backButton
+            // 
+            this.backButton.Location = new System.Drawing.Point(853, 23);
+            this.backButton.Name = "backButton";
+            this.backButton.Size = new System.Drawing.Size(71, 43);
+            this.backButton.TabIndex = 41;
+            this.backButton.Text = "Изађи";
+            this.backButton.UseVisualStyleBackColor = true;
+            this.backButton.Click += new System.EventHandler(this.backButton_Click);
+            // 
+            // goButton
+            // 
+            this.goButton.Location = new System.Drawing.Point(776, 23);
+            this.goButton.Name = "goButton";
+            this.goButton.Size = new System.Drawing.Size(71, 43);
+            this.goButton.TabIndex = 39;
+            this.goButton.Text = "Прикажи";
+            this.goButton.UseVisualStyleBackColor = true;
+            this.goButton.Click += new System.EventHandler(this.goButton_Click);
+            // 
+            // printButton
+            // 
+            this.printButton.Location = new System.Drawing.Point(930, 23);
+            this.printButton.Name = "printButton";
+            this.printButton.Size = new System.Drawing.Size(71, 43);
+            this.printButton.TabIndex = 40;
+            this.printButton.Text = "Штампај";
+            this.printButton.UseVisualStyleBackColor = true;
+            this.printButton.Visible = false;
+            this.printButton.Click += new System.EventHandler(this.printButton_Click);
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.secondRadioButton);
+            this.groupBox3.Controls.Add(this.firstRadioButton);
+            this.groupBox3.Location = new System.Drawing.Point(163, 11);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(158, 59);
+            this.groupBox3.TabIndex = 43;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Изаберите полугодиште";
+            // 
+            // secondRadioButton
+            // 
+            this.secondRadioButton.AutoSize = true;
+            this.secondRadioButton.Location = new System.Drawing.Point(6, 35);
+            this.secondRadioButton.Name = "secondRadioButton";
+            this.secondRadioButton.Size = new System.Drawing.Size(135, 18);
+            this.secondRadioButton.TabIndex = 1;
+            this.secondRadioButton.Text = "Друго полугодиште";
+            this.secondRadioButton.UseVisualStyleBackColor = true;
+            // 
+            // firstRadioButton
+            // 
+            this.firstRadioButton.AutoSize = true;
+            this.firstRadioButton.Checked = true;
+            this.firstRadioButton.Location = new System.Drawing.Point(6, 17);
+            this.firstRadioButton.Name = "firstRadioButton";
+            this.firstRadioButton.Size = new System.Drawing.Size(131, 18);
+            this.firstRadioButton.TabIndex = 0;
+            this.firstRadioButton.TabStop = true;
+            this.firstRadioButton.Text = "Прво полугодиште";
+            this.firstRadioButton.UseVisualStyleBackColor = true;
+            // 
+            // printPreviewDialog
+            // 
+            this.printPreviewDialog.ClientSize = new System.Drawing.Size(800, 600);
+            this.printPreviewDialog.Document = this.printStatisticsDocument;
+            this.printPreviewDialog.Name = "printPreviewDialog";
+            this.printPreviewDialog.Visible = false;
+            // 
+            // printStatisticsDocument
+            // 
+            this.printStatisticsDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printPage);
+            // 
+            // mgRadioButton
+            // 
+            this.mgRadioButton.AutoSize = true;
+            this.mgRadioButton.Location = new System.Drawing.Point(7, 17);
+            this.mgRadioButton.Name = "mgRadioButton";
+            this.mgRadioButton.Size = new System.Drawing.Size(116, 18);
+            this.mgRadioButton.TabIndex = 23;
+            this.mgRadioButton.Text = "Тренутне оцене";
+            this.mgRadioButton.UseVisualStyleBackColor = true;
+            // 
+            // fgRadioButton
+            // 
+            this.fgRadioButton.AutoSize = true;
+            this.fgRadioButton.Checked = true;
+            this.fgRadioButton.Location = new System.Drawing.Point(7, 35);
+            this.fgRadioButton.Name = "fgRadioButton";
+            this.fgRadioButton.Size = new System.Drawing.Size(126, 18);
+            this.fgRadioButton.TabIndex = 24;
+            this.fgRadioButton.TabStop = true;
+            this.fgRadioButton.Text = "Закључене оцене";
+            this.fgRadioButton.UseVisualStyleBackColor = true;
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.fgRadioButton);
+            this.groupBox2.Controls.Add(this.mgRadioButton);
+            this.groupBox2.Location = new System.Drawing.Point(12, 11);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(145, 59);
+            this.groupBox2.TabIndex = 42;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Изаберите критеријум";
+            // 
+            // generationStatForm2
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.LightGray;
+            this.ClientSize = new System.Drawing.Size(1014, 732);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.printButton);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.backButton);
+            this.Controls.Add(this.goButton);
+            this.Controls.Add(this.statPanel);
+            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
+            this.MaximizeBox = false;
+            this.Name = "generationStatForm2";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "II-2 Поређење генерација";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.exitForm);
+            this.statPanel.ResumeLayout(false);
+            this.statPanel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox0)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.table)).EndInit();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel statPanel;
+        private System.Windows.Forms.Button backButton;
+        private System.Windows.Forms.Button goButton;
+        private System.Windows.Forms.Button printButton;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.RadioButton secondRadioButton;
+        private System.Windows.Forms.RadioButton firstRadioButton;
+        private System.Windows.Forms.PictureBox pictureBox0;
+        private System.Windows.Forms.DataGridView table;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
+        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog;
+        private System.Drawing.Printing.PrintDocument printStatisticsDocument;
+        private System.Windows.Forms.Label introLabel1;
+        private System.Windows.Forms.Label introLabel;
+        private System.Windows.Forms.RadioButton mgRadioButton;
+        private System.Windows.Forms.RadioButton fgRadioButton;
+        private System.Windows.Forms.GroupBox groupBox2;
+    }
+}
