@@ -20,9 +20,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Makes ssskolatemp from the school's seeds, runs MigrateForm on a thread of its own (OK calls
-        /// Application.Exit, which ends that thread's message loop) until OK shows, presses it if asked.
-        /// Returns the label text, and whether OK closed the form.
+        /// Makes ssskolatemp from the school's seeds, runs MigrateForm on a thread of its own until OK
+        /// shows, presses it if asked. Returns the label text, and whether OK exits the program.
         /// </summary>
         private static string Migrate(TestDb db, bool pressOk, params string[] seeds)
         {
@@ -52,9 +51,12 @@ namespace Tests
                     }
                     // Shown on the form's own thread, or Mono never draws it.
                     result = (ok.Visible && !ok.InvokeRequired ? "" : "no OK ") + Field<Label>(form, "lblMessage").Text;
+                    // OK asks the application to exit; the test host stays, so the exit is seen and refused.
+                    CloseReason reason = CloseReason.None;
+                    form.FormClosing += (s, e) => { reason = e.CloseReason; e.Cancel = true; };
                     if (pressOk)
                         ok.PerformClick();
-                    result += form.IsDisposed ? " closed" : "";
+                    result += reason == CloseReason.ApplicationExitCall ? " exits" : "";
                     form.Dispose();
                 }
                 catch (Exception e)
@@ -82,7 +84,7 @@ namespace Tests
             {
                 try
                 {
-                    Assert.Equal("Миграција успешно завршена! closed", Migrate(db, true, "migracija.sql"));
+                    Assert.Equal("Миграција успешно завршена! exits", Migrate(db, true, "migracija.sql"));
                     Assert.False(TempExists());
                     Assert.Equal("2024/2025 2024-09-01 2024-12-29 2025-01-15 2025-06-20",
                         db.Scalar("select concat_ws(' ', skolska_god, prvo_pocetak, prvo_kraj, drugo_poc, drugo_kraj) from skolska_godina"));

@@ -53,8 +53,8 @@ namespace Tests
             return Open<T>();
         }
 
-        /// <summary>When a modal window (message box, print dialog) opens, accepts it.</summary>
-        static void AcceptModal(Action<Form> seen = null)
+        /// <summary>Runs open and, when a modal window (message box, print dialog) opens, accepts it.</summary>
+        static void AcceptModal(Action open, Action<Form> seen = null)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
@@ -66,6 +66,8 @@ namespace Tests
                 if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
             };
             timer.Start();
+            open();
+            timer.Dispose();
         }
 
         /// <summary>Prints through the print dialog and the default printer; returns the pages printed.</summary>
@@ -77,8 +79,7 @@ namespace Tests
             PrintPageEventHandler count = (s, e) => pages += doc.PrintController.IsPreview ? 0 : 1;
             doc.PrintPage += count;
             Application.DoEvents();   // the preview is drawn before the user prints
-            AcceptModal();
-            Find<Button>(form, "printButton").PerformClick();
+            AcceptModal(() => Find<Button>(form, "printButton").PerformClick());
             doc.PrintPage -= count;
             return pages;
         }
@@ -109,8 +110,9 @@ namespace Tests
                 Assert.Equal("Стат-модул-сс 2.3.2   II-1 Петровић Ана", teacher.Text);
 
                 bool warned = false;
-                AcceptModal(f => warned = true);
-                Assert.Null(Login(db.Name, "5555"));
+                welcomeForm refused = principal;
+                AcceptModal(() => refused = Login(db.Name, "5555"), f => warned = true);
+                Assert.Null(refused);
                 Assert.True(warned);
                 CloseAll();
             }

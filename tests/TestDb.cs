@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -58,6 +60,9 @@ namespace Tests
 
         public void Dispose()
         {
+            // Forms a test left open would answer the next test's lookups of open forms.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             MySqlConnection.ClearAllPools();
             Exec("drop database if exists " + Name, null);
         }
