@@ -174,7 +174,15 @@ namespace Tests
                 Assert.Equal(3, Call(subjects.GetValue(1), "getNumberOfStudents"));
 
                 Find<ComboBox>(form, "cmbZoom").SelectedItem = "50 %";
-                Assert.Equal(0.5, ((PrintPreviewControl)Field(form, "printPreview")).Zoom);
+                var zoomed = (PrintPreviewControl)Field(form, "printPreview");
+                Assert.Equal(0.5, zoomed.Zoom);
+                // The zoomed preview draws the white page, not an empty grey one.
+                Application.DoEvents();
+                using (var shot = new System.Drawing.Bitmap(zoomed.Width, zoomed.Height))
+                {
+                    zoomed.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, shot.Width, shot.Height));
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), shot.GetPixel(shot.Width / 2, shot.Height / 2).ToArgb());
+                }
                 Assert.Equal(1, Print(form, "printDocument"));
                 CloseAll();
             }

@@ -461,6 +461,9 @@ namespace Statistika
             // then measured from the page's top-left corner instead of from the margins.
             this.printDocument.OriginAtMargins = false;
             this.printDocument.DefaultPageSettings.Landscape = true;
+            // Mono's preview control keeps a document's earlier preview controller and then shows no
+            // page; a fresh controller lets each new preview draw.
+            printDocument.PrintController = new StandardPrintController();
             reportViewer.Visible = false;
             // Any zoom text other than the four percentages falls back to 0.73. That covers the
             // whole-page entry and an empty selection before the first choice.

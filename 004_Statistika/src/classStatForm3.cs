@@ -197,6 +197,9 @@ namespace Statistika {
       printPreview.Dock = DockStyle.Fill;
       // Coordinates in PrintPage are taken from the paper's edge, not from the margins.
       printDocument.OriginAtMargins = false;
+      // Mono's preview control keeps a document's earlier preview controller and then shows no
+      // page; a fresh controller lets each new preview draw.
+      printDocument.PrintController = new StandardPrintController();
       printPreview.Visible = false;
 
       // The zoom follows the combo text. Any other entry, "Цела страна" or nothing selected, falls
