@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DataLogic;
@@ -59,6 +60,7 @@ namespace Tests
                 FormClassStudents students = Application.OpenForms.OfType<FormClassStudents>().Single();
                 Find(students, "btn1111111111111").PerformClick();
                 FormDescriptiveSubjectGrading grading = Application.OpenForms.OfType<FormDescriptiveSubjectGrading>().Single();
+                Point place = grading.Location;
                 Assert.EndsWith("Ликовно се изражава маштовито и уредно", Find(grading, "btnFirstHalfTermField").Text);
 
                 Button field = Find(grading, "btnFirstTermField");
@@ -73,6 +75,8 @@ namespace Tests
 
                 Find(grading, "btnPrevious").PerformClick();
                 Assert.True(students.Visible);
+                Find(students, "btn1111111111111").PerformClick();
+                Assert.Equal(place, Application.OpenForms.OfType<FormDescriptiveSubjectGrading>().Single().Location);
                 students.Close();
                 login.Close();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DataLogic;
@@ -164,6 +165,7 @@ namespace Tests
 
                 Click(form, "btnFirstTermGradesPrint");
                 var viewer = Shown<FormReportViewer>();
+                Point place = viewer.Location;
                 Assert.False(form.Visible);
                 var students = Get<DataGridView>(viewer, "Students");
                 Assert.Equal("АНТИЋ АНА", Cell(students, 0, "Name"));
@@ -186,6 +188,7 @@ namespace Tests
 
                 Click(form, "btnSecondTermGradesPrint");
                 viewer = Shown<FormReportViewer>();
+                Assert.Equal(place, viewer.Location);
                 students = Get<DataGridView>(viewer, "Students");
                 Assert.Equal(2, Cell(students, 0, "Term"));
                 Assert.Equal("4", Cell(students, 0, "ConludedBehaviourGrade"));
@@ -208,12 +211,14 @@ namespace Tests
                 var form = Open(conn, Vesna, new Form());
                 Click(form, "btnAbsences");
                 var absences = Shown<FormAbsenceManagement>();
+                Point place = absences.Location;
                 Assert.False(form.Visible);
                 string row = "jmbg_ucenik = '" + Vesna + "' and rbr_kvalifikacionogp = 2 and tip_izostanka = 1 and datum_od = '2025-11-20'";
 
                 Get<DateTimePicker>(absences, "dtpDate").Value = new DateTime(2025, 11, 20);
                 Get<TextBox>(absences, "txtClasses").Text = "1,2";
-                Get<NumericUpDown>(absences, "numClassesCount").Value = 2;
+                // The count typed into the field on the freshly opened screen, as a user does.
+                Get<NumericUpDown>(absences, "numClassesCount").Controls.OfType<TextBox>().Single().Text = "2";
                 Click(absences, "btnAdd");
                 Assert.Equal(1, db.Count("ucenik_izostanci", row + " and rbr_casova = '1,2' and broj_casova = 2 and opravdani = 2"));
                 Assert.EndsWith(" 2", Get<Label>(absences, "lblTotal").Text);
@@ -238,6 +243,8 @@ namespace Tests
 
                 Click(absences, "btnPrevious");
                 Assert.True(form.Visible);
+                Click(form, "btnAbsences");
+                Assert.Equal(place, Shown<FormAbsenceManagement>().Location);
                 form.Close();
                 conn.CloseConnection();
             }

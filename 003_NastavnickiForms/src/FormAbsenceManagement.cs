@@ -5,6 +5,7 @@ using Nastavnicki.Classes;
 using Nastavnicki.Properties;
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Nastavnicki.Forms
@@ -75,6 +76,8 @@ namespace Nastavnicki.Forms
 
         private Absence absenceFromFields()
         {
+            // Mono's NumericUpDown can miss a typed count until validated; .NET validates it when Value is read.
+            typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numClassesCount, null);
             return new Absence(studentJMBG, semester, dtpDate.Value.Date, dtpDate.Value.Date, txtClasses.Text, absenceType, (int)numClassesCount.Value);
         }
 
