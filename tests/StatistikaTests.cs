@@ -129,8 +129,12 @@ namespace Tests
                 var form = Menu<classStatForm2>(Login(db.Name, "2222"), "мenuItemI2");
                 Assert.False(Find<ComboBox>(form, "classComboBox").Enabled);
                 Find<RadioButton>(form, "mgRadioButton").Checked = true;
+                var page = new System.Drawing.Rectangle();
+                ((PrintDocument)Field(form, "printDocument")).PrintPage += (s, e) => page = e.PageBounds;
                 Find<Button>(form, "goButton").PerformClick();
                 Application.DoEvents();
+                // A landscape page holds the averages column, drawn from x = 1040.
+                Assert.Equal(new System.Drawing.Rectangle(0, 0, 1169, 827), page);
 
                 var pupils = (Array)Field(form, "allStudentsComplete");
                 Assert.Equal(4.5m, Field(pupils.GetValue(0), "avg"));

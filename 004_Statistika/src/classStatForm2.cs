@@ -428,6 +428,8 @@ namespace Statistika
                 // Landscape is set again here so a print started after this point uses the same
                 // orientation as the preview.
                 printDocument.DefaultPageSettings.Landscape = true;
+                // Mono leaves a landscape page portrait; a landscape A4 paper size turns it.
+                printDocument.DefaultPageSettings.PaperSize = new PaperSize("A4", 1169, 827);
             }
         }
 
@@ -461,6 +463,8 @@ namespace Statistika
             // then measured from the page's top-left corner instead of from the margins.
             this.printDocument.OriginAtMargins = false;
             this.printDocument.DefaultPageSettings.Landscape = true;
+            // Mono leaves a landscape page portrait; a landscape A4 paper size turns it.
+            this.printDocument.DefaultPageSettings.PaperSize = new PaperSize("A4", 1169, 827);
             // Mono's preview control keeps a document's earlier preview controller and then shows no
             // page; a fresh controller lets each new preview draw.
             printDocument.PrintController = new StandardPrintController();
