@@ -62,26 +62,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks Штампај and counts the pages the preview builds, closing the preview once it has
-        /// them; then clicks Изађи, which must show a new welcome menu.
+        /// Clicks Штампај and counts the pages printed once the print dialog is accepted; then
+        /// clicks Изађи, which must show a new welcome menu.
         /// </summary>
         private static int PrintAndExit(Form form)
         {
             var document = Get<PrintDocument>(form, "printStatisticsDocument");
-            int pages = 0, ticks = 0;
-            document.BeginPrint += (s, e) => pages = 0;
+            int pages = 0;
             document.PrintPage += (s, e) => pages++;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                if (pages > 0 || ++ticks > 100)
-                {
-                    timer.Stop();
-                    Get<PrintPreviewDialog>(form, "printPreviewDialog").Close();
-                }
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                dialog.AcceptButton.PerformClick();
             };
             timer.Start();
             Get<Button>(form, "printButton").PerformClick();
+            timer.Dispose();
 
             int menus = Application.OpenForms.OfType<welcomeForm>().Count(w => w.Visible);
             Get<Button>(form, "backButton").PerformClick();

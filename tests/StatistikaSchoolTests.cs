@@ -1,5 +1,6 @@
 using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataLogic;
 using MySql.Data.MySqlClient;
@@ -41,27 +42,25 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks Штампај and, once the print preview is open, prints its document to a preview
-        /// controller and closes it; returns the pages built.
+        /// Clicks Штампај and, once the print dialog is open, accepts it; returns the pages printed.
         /// </summary>
         static int PrintPages(Form form)
         {
-            int pages = -1;
+            int pages = 0;
+            PrintDocument document = (PrintDocument)form.GetType().GetField("printStatisticsDocument", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            document.PrintPage += (s, e) => pages++;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
-                if (preview == null || !preview.Visible)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null)
                     return;
                 timer.Stop();
-                PreviewPrintController controller = new PreviewPrintController();
-                preview.Document.PrintController = controller;
-                preview.Document.Print();
-                pages = controller.GetPreviewPageInfo().Length;
-                preview.Close();
+                dialog.AcceptButton.PerformClick();
             };
             timer.Start();
             Find<Button>(form, "printButton").PerformClick();
+            timer.Dispose();
             return pages;
         }
 

@@ -75,10 +75,10 @@ namespace Tests
         {
             int pages = 0;
             var doc = (PrintDocument)Field(form, document);
-            // The preview also draws through PrintPage; only the printer's pages count.
-            PrintPageEventHandler count = (s, e) => pages += doc.PrintController.IsPreview ? 0 : 1;
-            doc.PrintPage += count;
             Application.DoEvents();   // the preview is drawn before the user prints
+            // The printer gets the pages drawn once more after the dialog's OK.
+            PrintPageEventHandler count = (s, e) => pages++;
+            doc.PrintPage += count;
             AcceptModal(() => Find<Button>(form, "printButton").PerformClick());
             doc.PrintPage -= count;
             return pages;

@@ -107,8 +107,6 @@ namespace Nastavnicki.Forms
             // the first page of a new document.
             pageNumber = 1;
             printDialog.Document = printDocument;
-            // Mono's preview control leaves its own controller on the document; print to the printer.
-            printDocument.PrintController = new StandardPrintController();
             if (withDialog)
             {
                 DialogResult result = printDialog.ShowDialog();
@@ -116,13 +114,36 @@ namespace Nastavnicki.Forms
                 {
                     // With the dialog, printing happens only on OK. Cancel leaves the reset state
                     // and prints nothing.
-                    printDocument.Print();
+                    printAsPreviewed(printDocument);
                 }
             }
             else
             {
-                printDocument.Print();
+                printAsPreviewed(printDocument);
             }
+        }
+
+        /// <summary>
+        /// Prints the document as its preview shows it, on the printer and settings that the print
+        /// dialog chose. Under Mono's printing, text lands in points and lines in 1/100 inch, while
+        /// the preview draws both right: so the preview's page images are what goes to the printer.
+        /// </summary>
+        private static void printAsPreviewed(PrintDocument document)
+        {
+            var preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            int page = 0;
+            var printer = new PrintDocument { PrinterSettings = document.PrinterSettings };
+            // Mono's printing turns a landscape page once more; the paper size alone gives the page its shape.
+            printer.DefaultPageSettings.PaperSize = document.DefaultPageSettings.PaperSize;
+            printer.PrintPage += (sender, e) =>
+            {
+                e.Graphics.DrawImage(pages[page].Image, e.PageBounds);
+                e.HasMorePages = ++page < pages.Length;
+            };
+            printer.Print();
         }
 
         //PrintPreviewControl

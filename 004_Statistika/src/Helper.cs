@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Statistika.Classes;
 
@@ -136,6 +137,29 @@ namespace Statistika
                 return GradeType.ConcludedGrade;
             else
                 return GradeType.TrimesterGrade;
+        }
+
+        /// <summary>
+        /// Prints the document as its preview shows it, on the printer and settings that the print
+        /// dialog chose. Under Mono's printing, text lands in points and lines in 1/100 inch, while
+        /// the preview draws both right: so the preview's page images are what goes to the printer.
+        /// </summary>
+        public static void PrintAsPreviewed(PrintDocument document)
+        {
+            var preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            int page = 0;
+            var printer = new PrintDocument { PrinterSettings = document.PrinterSettings };
+            // Mono's printing turns a landscape page once more; the paper size alone gives the page its shape.
+            printer.DefaultPageSettings.PaperSize = document.DefaultPageSettings.PaperSize;
+            printer.PrintPage += (sender, e) =>
+            {
+                e.Graphics.DrawImage(pages[page].Image, e.PageBounds);
+                e.HasMorePages = ++page < pages.Length;
+            };
+            printer.Print();
         }
 
         /// <summary>

@@ -442,9 +442,7 @@ namespace Statistika
             DialogResult result = this.printStatisticsDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // Mono's preview control leaves its own controller on the document; print to the printer.
-                printDocument.PrintController = new StandardPrintController();
-                printDocument.Print();
+                Helper.PrintAsPreviewed(printDocument);
             }
         }
 

@@ -222,9 +222,7 @@ namespace Statistika {
       printStatisticsDialog.Document = printDocument;
       DialogResult result = printStatisticsDialog.ShowDialog();
       if (result == DialogResult.OK) {
-        // Mono's preview control leaves its own controller on the document; print to the printer.
-        printDocument.PrintController = new StandardPrintController();
-        printDocument.Print();
+        Helper.PrintAsPreviewed(printDocument);
       }
     }
 

@@ -151,7 +151,7 @@ namespace Statistika
             printPreview.Dock = DockStyle.Fill;
             printDocument.OriginAtMargins = false;
             // Mono's preview control leaves the document on the print controller of the preview
-            // that drew it first; a fresh controller lets this preview and the printer get pages.
+            // that drew it first; a fresh controller lets this preview get pages.
             printDocument.PrintController = new StandardPrintController();
             printPreview.Visible = false;
 
@@ -170,8 +170,7 @@ namespace Statistika
             DialogResult result = printStatisticsDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                printDocument.PrintController = new StandardPrintController();
-                printDocument.Print();
+                Helper.PrintAsPreviewed(printDocument);
             }
         }
 

@@ -60,7 +60,7 @@ namespace Statistika
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.generationComboBox = new System.Windows.Forms.ComboBox();
-            this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+            this.printStatisticsDialog = new System.Windows.Forms.PrintDialog();
             this.printStatisticsDocument = new System.Drawing.Printing.PrintDocument();
             this.mgRadioButton = new System.Windows.Forms.RadioButton();
             this.fgRadioButton = new System.Windows.Forms.RadioButton();
@@ -325,12 +325,10 @@ namespace Statistika
             this.generationComboBox.Size = new System.Drawing.Size(106, 22);
             this.generationComboBox.TabIndex = 2;
             // 
-            // printPreviewDialog
+            // printStatisticsDialog
             // 
-            this.printPreviewDialog.ClientSize = new System.Drawing.Size(800, 600);
-            this.printPreviewDialog.Document = this.printStatisticsDocument;
-            this.printPreviewDialog.Name = "printPreviewDialog";
-            this.printPreviewDialog.Visible = false;
+            this.printStatisticsDialog.Document = this.printStatisticsDocument;
+            this.printStatisticsDialog.UseEXDialog = true;
             // 
             // printStatisticsDocument
             // 
@@ -426,7 +424,7 @@ namespace Statistika
         private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
-        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog;
+        private System.Windows.Forms.PrintDialog printStatisticsDialog;
         private System.Drawing.Printing.PrintDocument printStatisticsDocument;
         private System.Windows.Forms.Label introLabel1;
         private System.Windows.Forms.Label introLabel;

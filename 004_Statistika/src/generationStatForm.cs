@@ -161,8 +161,12 @@ namespace Statistika
 
         private void printButton_Click(object sender, EventArgs e)
         {
-            printPreviewDialog.Document = this.printStatisticsDocument;
-            printPreviewDialog.ShowDialog();
+            printStatisticsDialog.Document = printStatisticsDocument;
+            DialogResult result = printStatisticsDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                Helper.PrintAsPreviewed(printStatisticsDocument);
+            }
         }
 
         /// <summary>

@@ -735,7 +735,7 @@ namespace Statistika
             DialogResult result = printStatisticsDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                printStatisticsDocument.Print();
+                Helper.PrintAsPreviewed(printStatisticsDocument);
             }
         }
 

@@ -50,7 +50,7 @@ namespace Statistika
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.generationComboBox = new System.Windows.Forms.ComboBox();
-            this.printStatisticsPreview = new System.Windows.Forms.PrintPreviewDialog();
+            this.printStatisticsDialog = new System.Windows.Forms.PrintDialog();
             this.printStatisticsDocument = new System.Drawing.Printing.PrintDocument();
             this.mgRadioButton = new System.Windows.Forms.RadioButton();
             this.fgRadioButton = new System.Windows.Forms.RadioButton();
@@ -261,11 +261,10 @@ namespace Statistika
             this.generationComboBox.Size = new System.Drawing.Size(146, 22);
             this.generationComboBox.TabIndex = 2;
             // 
-            // printStatisticsPreview
+            // printStatisticsDialog
             // 
-            this.printStatisticsPreview.ClientSize = new System.Drawing.Size(800, 700);
-            this.printStatisticsPreview.Document = this.printStatisticsDocument;
-            this.printStatisticsPreview.Name = "printStatisticsPreview";
+            this.printStatisticsDialog.Document = this.printStatisticsDocument;
+            this.printStatisticsDialog.UseEXDialog = true;
             // 
             // printStatisticsDocument
             // 
@@ -357,7 +356,7 @@ namespace Statistika
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
-        private System.Windows.Forms.PrintPreviewDialog printStatisticsPreview;
+        private System.Windows.Forms.PrintDialog printStatisticsDialog;
         private System.Drawing.Printing.PrintDocument printStatisticsDocument;
         private System.Windows.Forms.Label introLabel2;
         private System.Windows.Forms.Label introLabel1;

@@ -137,12 +137,16 @@ namespace Statistika
         }
 
         /// <summary>
-        /// Shows the print preview of printStatisticsDocument; the preview's own button prints it.
+        /// Prints printStatisticsDocument on the printer the print dialog chose.
         /// </summary>
         private void printButton_Click(object sender, EventArgs e)
         {
-            printStatisticsPreview.Document = printStatisticsDocument;
-            printStatisticsPreview.ShowDialog();
+            printStatisticsDialog.Document = printStatisticsDocument;
+            DialogResult result = printStatisticsDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                Helper.PrintAsPreviewed(printStatisticsDocument);
+            }
         }
 
         private void beginPrint(object sender, PrintEventArgs e)

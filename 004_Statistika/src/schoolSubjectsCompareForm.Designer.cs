@@ -53,7 +53,7 @@ namespace Statistika
             this.firstSubjectComboBox = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.secondSubjectComboBox = new System.Windows.Forms.ComboBox();
-            this.printStatisticsPreview = new System.Windows.Forms.PrintPreviewDialog();
+            this.printStatisticsDialog = new System.Windows.Forms.PrintDialog();
             this.printStatisticsDocument = new System.Drawing.Printing.PrintDocument();
             this.mgRadioButton = new System.Windows.Forms.RadioButton();
             this.fgRadioButton = new System.Windows.Forms.RadioButton();
@@ -295,11 +295,10 @@ namespace Statistika
             this.secondSubjectComboBox.Size = new System.Drawing.Size(192, 22);
             this.secondSubjectComboBox.TabIndex = 0;
             // 
-            // printStatisticsPreview
+            // printStatisticsDialog
             // 
-            this.printStatisticsPreview.ClientSize = new System.Drawing.Size(800, 700);
-            this.printStatisticsPreview.Document = this.printStatisticsDocument;
-            this.printStatisticsPreview.Name = "printStatisticsPreview";
+            this.printStatisticsDialog.Document = this.printStatisticsDocument;
+            this.printStatisticsDialog.UseEXDialog = true;
             // 
             // printStatisticsDocument
             // 
@@ -395,7 +394,7 @@ namespace Statistika
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
-        private System.Windows.Forms.PrintPreviewDialog printStatisticsPreview;
+        private System.Windows.Forms.PrintDialog printStatisticsDialog;
         private System.Drawing.Printing.PrintDocument printStatisticsDocument;
         private System.Windows.Forms.Label introLabel2;
         private System.Windows.Forms.Label introLabel1;

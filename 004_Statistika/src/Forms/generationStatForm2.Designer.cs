@@ -45,7 +45,7 @@ namespace Statistika.Forms
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.secondRadioButton = new System.Windows.Forms.RadioButton();
             this.firstRadioButton = new System.Windows.Forms.RadioButton();
-            this.printPreviewDialog = new System.Windows.Forms.PrintPreviewDialog();
+            this.printStatisticsDialog = new System.Windows.Forms.PrintDialog();
             this.printStatisticsDocument = new System.Drawing.Printing.PrintDocument();
             this.mgRadioButton = new System.Windows.Forms.RadioButton();
             this.fgRadioButton = new System.Windows.Forms.RadioButton();
@@ -214,12 +214,10 @@ namespace Statistika.Forms
             this.firstRadioButton.Text = "Прво полугодиште";
             this.firstRadioButton.UseVisualStyleBackColor = true;
             // 
-            // printPreviewDialog
+            // printStatisticsDialog
             // 
-            this.printPreviewDialog.ClientSize = new System.Drawing.Size(800, 600);
-            this.printPreviewDialog.Document = this.printStatisticsDocument;
-            this.printPreviewDialog.Name = "printPreviewDialog";
-            this.printPreviewDialog.Visible = false;
+            this.printStatisticsDialog.Document = this.printStatisticsDocument;
+            this.printStatisticsDialog.UseEXDialog = true;
             // 
             // printStatisticsDocument
             // 
@@ -303,7 +301,7 @@ namespace Statistika.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
-        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog;
+        private System.Windows.Forms.PrintDialog printStatisticsDialog;
         private System.Drawing.Printing.PrintDocument printStatisticsDocument;
         private System.Windows.Forms.Label introLabel1;
         private System.Windows.Forms.Label introLabel;
