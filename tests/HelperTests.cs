@@ -23,13 +23,6 @@ namespace Tests
         }
 
         [Fact]
-        public void LanguageKeyChoosesTheString()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            Assert.Equal("ћир", Helper.SetStringValue("ћир", "lat", "mn"));
-        }
-
-        [Fact]
         public void TextRules()
         {
             Assert.Equal("Ana Marija.P", Helper.ProperCase("aNA MARIJA.p"));

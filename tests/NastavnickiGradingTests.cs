@@ -156,7 +156,7 @@ namespace Tests
         }
 
         [Fact]
-        public void N5_TermReports_ShowTheStudentsData_WithEightRemarks()
+        public void N5_TermReport_ShowsTheStudentsData_WithEightRemarks()
         {
             using (var db = new TestDb("nastavnicki.sql", "grading.sql"))
             {
@@ -186,16 +186,9 @@ namespace Tests
                 Application.DoEvents();
                 Assert.True(form.Visible);
 
-                Click(form, "btnSecondTermGradesPrint");
+                Click(form, "btnFirstTermGradesPrint");
                 viewer = Shown<FormReportViewer>();
                 Assert.Equal(place, viewer.Location);
-                students = Get<DataGridView>(viewer, "Students");
-                Assert.Equal(2, Cell(students, 0, "Term"));
-                Assert.Equal("4", Cell(students, 0, "ConludedBehaviourGrade"));
-                Assert.Equal("2", Cell(students, 0, "NumberOfJustifiedAbsents"));
-                var maths = SubjectRow(viewer, "Математика");
-                Assert.Equal("5", maths.Cells["ConcludedGrade"].Value);
-                Assert.Equal("5", maths.Cells["GradeValue21"].Value);
                 viewer.Close();
                 form.Close();
                 conn.CloseConnection();

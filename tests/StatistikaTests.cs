@@ -239,7 +239,7 @@ namespace Tests
             using (var db = new TestDb("statistika.sql"))
             {
                 welcomeForm menu = Login(db.Name, "1111");
-                foreach (string item in new[] { "мenuItemI2", "menuItemI3", "menuItemVI", "menuItemVII" })
+                foreach (string item in new[] { "menuItemI1", "мenuItemI2", "menuItemI3", "menuItemI4", "menuItemV", "menuItemVI", "menuItemVII", "menuItemVIII" })
                 {
                     ((ToolStripMenuItem)Field(menu, item)).PerformClick();
                     Form screen = Open<Form>();

@@ -13,12 +13,7 @@ namespace Nastavnicki.Forms
     public partial class FormAbsenceManagement : Form
     {
         private string studentJMBG;
-        private string teachersJMBG;
-        private string classId;
-        private Form logForm;
         private Form previousForm;
-        private Form subjectForm;
-        private Form classesForm;
         private DBConnection dbConnection;
         private int term;
         private int semester;
@@ -28,12 +23,7 @@ namespace Nastavnicki.Forms
         public FormAbsenceManagement(string studentJMBG, string teachersJMBG, string classId, Form logForm, Form previousForm, Form subjectForm, Form classesForm, DBConnection dbConnection)
         {
             this.studentJMBG = studentJMBG;
-            this.teachersJMBG = teachersJMBG;
-            this.classId = classId;
-            this.logForm = logForm;
             this.previousForm = previousForm;
-            this.subjectForm = subjectForm;
-            this.classesForm = classesForm;
             this.dbConnection = dbConnection;
             InitializeComponent();
             this.Text = Helper.SetStringValue(

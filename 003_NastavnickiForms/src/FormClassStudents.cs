@@ -21,7 +21,6 @@ namespace Nastavnicki.Forms
         private Form previousForm;
         private Form subjectForm;
         private Form classesForm;
-        private LogedPerson logedPerson;
         private string teachersJMBG;
         /// <summary>
         /// The subject teacher's case: the flag is set and the subject id names the teacher's subject.
@@ -39,7 +38,6 @@ namespace Nastavnicki.Forms
             this.previousForm = previousForm;
             this.subjectForm = subjectForm;
             this.classesForm = classesForm;
-            this.logedPerson = logedPerson;
             this.teachersJMBG = teachersJMBG;
             this.descriptive = descriptive;
             this.subjectId = subjectId;

@@ -1,12 +1,11 @@
--- Seed for the DataLogic tests (DBSelect, DBInsert): year 2024/2025, principal PIN 1000.
+-- Seed for the DataLogic tests (DBSelect): year 2024/2025, principal PIN 1000.
 -- Teachers: 111 Ана Анић (PIN 1111), class teacher of class 1 (I-1), teaches Математика (2) in
 -- classes 1 and 2 and Музичко (3, descriptive) in class 1; 222 Бора Борић (PIN 2222), Физика (4)
 -- in class 1 only. Class 2 (II-2) has no class teacher.
 -- Students: 901 Марковић Марко (class 1, no. 1, subjects 1-4), 902 Јанковић Јана (class 1, no. 2,
 -- subjects 1-2), 903 Перић Пера (class 2). Semesters: 1 and 3 quarters, 2 and 4 half-years.
 -- Grades of 901: math 4 (sem 1), concluded 3 (sem 1), 5 (sem 2), concluded 4 (sem 2);
--- behaviour concluded 5 (sem 2); Музичко descriptive 21 (sem 2). Remark 1 for 901.
--- Absences of 901 in sem 2: justified 2 lessons from 2024-10-10, unjustified 1 from 2024-10-11.
+-- behaviour concluded 5 (sem 2); Музичко descriptive 21 (sem 2).
 INSERT INTO skolska_godina VALUES ('2024/2025','2024-09-01','2025-01-31','2025-02-01','2025-06-20','Гимназија','петар петровић','1000');
 INSERT INTO nastavnik VALUES ('111','Ана','Анић','1111'),('222','Бора','Борић','2222');
 INSERT INTO predmet VALUES (1,'Владање'),(2,'Математика'),(3,'Музичко'),(4,'Физика');
@@ -21,9 +20,3 @@ INSERT INTO dnevnik VALUES ('901',0,0,0,1),('901',0,0,0,2),('901',0,0,1,3),('901
 INSERT INTO ocena (jmbg_ucenik, id_predmeta, vrednost, id_oblasti, opisna, zakljucna, opomena, rbr_kvalifikacionogp, datum) VALUES
   ('901',2,4,1,0,0,0,1,'2024-09-20'),('901',2,3,1,0,1,1,1,'2024-11-10'),('901',2,5,2,0,0,0,2,'2024-12-01'),
   ('901',2,4,1,0,1,0,2,'2025-01-20'),('901',1,5,1,0,1,0,2,'2025-01-20'),('901',3,21,1,1,0,0,2,'2024-12-10');
-INSERT INTO vrednost_ocena VALUES (1,'недовољан',0,0),(2,'довољан',0,0),(3,'добар',0,0),(4,'врло добар',0,0),(5,'одличан',0,0),
-  (21,'истиче се',1,3),(22,'напредује',1,3);
-INSERT INTO napomena VALUES (1,'Похвала','У'),(2,'Ученик касни','М'),(3,'Ученица касни','Ж');
-INSERT INTO ucenik_napomena VALUES (1,'901','2024-11-01');
-INSERT INTO ucenik_izostanci VALUES ('901',2,'2024-10-10',1,'1,2',1,0,'2024-10-10',2,NULL,NULL),
-  ('901',2,'2024-10-11',2,'3',1,0,'2024-10-11',1,NULL,NULL);

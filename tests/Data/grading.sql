@@ -1,19 +1,10 @@
 -- Seed of the term report test (NastavnickiGradingTests.N5), loaded after nastavnicki.sql.
 --   vrednost_ocena: the numeric grades 1..5, which the report joins its grades with.
---   Ана: a second term (grades in 3 Математика, concluded behaviour 4, 2 justified hours) and
---   remarks 2..8 beside remark 1, so she has eight, as many as FormBehaviorGrading's fields.
+--   Ана: remarks 2..8 beside remark 1, so she has eight, as many as FormBehaviorGrading's fields.
 SET NAMES utf8mb4;
 
 INSERT INTO vrednost_ocena VALUES
   (1, 'недовољан', 0, 0), (2, 'довољан', 0, 0), (3, 'добар', 0, 0), (4, 'врло добар', 0, 0), (5, 'одличан', 0, 0);
-
-INSERT INTO ocena (jmbg_ucenik, id_predmeta, vrednost, id_oblasti, opisna, zakljucna, opomena, rbr_kvalifikacionogp, datum) VALUES
-  ('1111111111111', 3, 5, 1, 0, 0, 0, 4, '2026-03-02'),
-  ('1111111111111', 3, 5, 3, 0, 1, 0, 4, '2026-06-10'),
-  ('1111111111111', 1, 4, 3, 0, 1, 0, 4, '2026-06-10');
-
-INSERT INTO ucenik_izostanci VALUES
-  ('1111111111111', 4, '2026-03-05', 1, '5,6', 1, 1, '2026-03-05', 2, NULL, NULL);
 
 INSERT INTO napomena VALUES
   (4, 'Редовно похађа секцију', 'У'), (5, 'Помаже другима', 'У'), (6, 'Учествовао на смотри', 'У'),

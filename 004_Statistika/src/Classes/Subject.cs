@@ -501,8 +501,8 @@ namespace Statistika.Classes
 
         /// <summary>
         /// The steps run in a fixed order. The grade arrays and numberOfGrades have to be filled
-        /// before doGradeStats and setAverage read them. setAverage comes last and uses whatever
-        /// numberOfGrades the grade step left behind.
+        /// before doGradeStats and setAverage read them. setAverage comes last, so its numberOfGrades
+        /// counts every grade of the subject (for moment grades, setGrades runs after doGradeStats).
         /// </summary>
         private void doStatistics() {
             // Every reader is closed before the next command runs, because a MySql connection
