@@ -157,6 +157,15 @@ namespace Tests
 
             Click(sheet, "btnExit");
             Assert.True(students.Visible);
+
+            // Ана's descriptive subject, third on her sheet at y = 270, with 22 more two-line
+            // descriptions needs 20 + 15 + 22 * 30 + 3 * 20 = 755 of height: past y = 1000.
+            db.Scalar("insert into vrednost_ocena values (104, repeat('Пева уз инструмент ', 8), 1, 4)");
+            db.Scalar("insert into ocena (jmbg_ucenik, id_predmeta, vrednost, id_oblasti, opisna, zakljucna, opomena, rbr_kvalifikacionogp, datum) select '1111111111111', 4, 104, 3, 1, 0, 0, 1, '2025-10-13' from seq_1_to_22");
+            ((Button)Get<FlowLayoutPanel>(students, "panelStudents").Controls[0]).PerformClick();
+            Click(students, "btnGradesPrint");
+            pages = Get<Label>(Shown<FormStudentGradesPrint>(), "lblNumberOfPages");
+            Wait(() => pages.Text == "2");
         }
 
         [Fact]

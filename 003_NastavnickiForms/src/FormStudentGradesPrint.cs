@@ -551,7 +551,7 @@ namespace Nastavnicki.Forms
         /// <summary>
         /// Draws subject rows starting at subjects[currentSubjectPosition] until the list ends or
         /// canFit refuses the next row. It returns the y below the last row drawn. Each drawn row
-        /// uses 10 + 50 = 60 units of height.
+        /// uses 10 + 50 = 60 units of height, and a descriptive subject's row what canFit counts.
         /// </summary>
         private int printSection(PrintPageEventArgs e, int positionY)
         {
@@ -562,10 +562,11 @@ namespace Nastavnicki.Forms
                 // grades holds only the current subject's grades, so the subject average below
                 // never mixes subjects.
                 grades.Clear();
-                if (canFit(currentSubjectId, positionY, term, false))
+                bool descriptiveSubject = DBSelect.IsDescriptiveSubject(studentJMBG, currentSubjectId.ToString(), dbConnection.GetConnection());
+                if (canFit(currentSubjectId, positionY, term, descriptiveSubject))
                 {
                     // Subject id 27 passes the fit check but is never drawn.
-                    if (currentSubjectId.CompareTo(27) != 0 && canFit(currentSubjectId, positionY, term, false))
+                    if (currentSubjectId.CompareTo(27) != 0 && canFit(currentSubjectId, positionY, term, descriptiveSubject))
                     {
                         //Predmet + linija
                         e.Graphics.DrawLine(new Pen(Brushes.Black), new System.Drawing.Point(50, positionY), new System.Drawing.Point(770, positionY));
@@ -578,100 +579,125 @@ namespace Nastavnicki.Forms
                         {
                             e.Graphics.DrawString(DBSelect.getSubjectName(currentSubjectId.ToString(), dbConnection.GetConnection()), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(50, positionY));
                         }
-                        // Grades start 10 below the subject line. The first grade row sits at that
-                        // y, and the second row at y + 25.
-                        positionY += 10;
-
-                        //Semestar
-                        if (term == 1)
+                        if (descriptiveSubject)
                         {
-                            //INSTANTANEOUS
-                            int x = 290;
-                            // Term 1 reads grade kinds 1 and 2, and any other term reads 3 and 4,
-                            // matching the codes in GetSemester and canFit. Grades are laid out 40
-                            // apart from x = 290, so the eighth grade lands at 290 + 7*40 = 570.
-                            // Each date goes 15 below its grade in 5pt text, shifted 10 to the
-                            // left so it sits under the digit.
-                            List<StudentGrade> studentSemesterGrades = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 1, dbConnection.GetConnection());
-                            foreach (StudentGrade grade in studentSemesterGrades)
+                            // The steps canFit counts: 20 before the term's first grade kind, its
+                            // second kind and the concluded grades (from all of the subject's
+                            // grades), 20 after them, and 15, 30 or 45 for each description by its
+                            // length. A descriptive subject has no average, term or final grade.
+                            positionY += 20;
+                            List<StudentGrade> concludedGrades = DBSelect.GetStudentGrades(studentJMBG, currentSubjectId.ToString(), dbConnection.GetConnection()).FindAll(grade => grade.IsConcluded());
+                            foreach (List<StudentGrade> section in new List<StudentGrade>[] {
+                                DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), term == 1 ? 1 : 3, dbConnection.GetConnection()),
+                                DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), term == 1 ? 2 : 4, dbConnection.GetConnection()),
+                                concludedGrades })
                             {
-                                grades.Add(grade.GetGrade());
-                                e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
-                                e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
-                                x += 40;
-                            }
-                            //NOTICE
-                            x = 290;
-                            List<StudentGrade> studentSemesterNotices = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 2, dbConnection.GetConnection());
-                            foreach (StudentGrade grade in studentSemesterNotices)
-                            {
-                                grades.Add(grade.GetGrade());
-                                e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
-                                e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
-                                x += 40;
+                                foreach (StudentGrade grade in section)
+                                {
+                                    printGradeInMoreLines(grade, e, positionY);
+                                    int descriptionLength = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection()).Length;
+                                    positionY += descriptionLength <= 100 ? 15 : descriptionLength <= 200 ? 30 : 45;
+                                }
+                                positionY += 20;
                             }
                         }
                         else
                         {
-                            //INSTANTANEOUS
-                            int x = 290;
-                            List<StudentGrade> studentFinalGrades = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 3, dbConnection.GetConnection());
-                            foreach (StudentGrade grade in studentFinalGrades)
+                            // Grades start 10 below the subject line. The first grade row sits at that
+                            // y, and the second row at y + 25.
+                            positionY += 10;
+
+                            //Semestar
+                            if (term == 1)
                             {
-                                grades.Add(grade.GetGrade());
-                                e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
-                                e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
-                                x += 40;
+                                //INSTANTANEOUS
+                                int x = 290;
+                                // Term 1 reads grade kinds 1 and 2, and any other term reads 3 and 4,
+                                // matching the codes in GetSemester and canFit. Grades are laid out 40
+                                // apart from x = 290, so the eighth grade lands at 290 + 7*40 = 570.
+                                // Each date goes 15 below its grade in 5pt text, shifted 10 to the
+                                // left so it sits under the digit.
+                                List<StudentGrade> studentSemesterGrades = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 1, dbConnection.GetConnection());
+                                foreach (StudentGrade grade in studentSemesterGrades)
+                                {
+                                    grades.Add(grade.GetGrade());
+                                    e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
+                                    x += 40;
+                                }
+                                //NOTICE
+                                x = 290;
+                                List<StudentGrade> studentSemesterNotices = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 2, dbConnection.GetConnection());
+                                foreach (StudentGrade grade in studentSemesterNotices)
+                                {
+                                    grades.Add(grade.GetGrade());
+                                    e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
+                                    x += 40;
+                                }
                             }
-                            //NOTICE
-                            x = 290;
-                            List<StudentGrade> studentFinalNotices = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 4, dbConnection.GetConnection());
-                            foreach (StudentGrade grade in studentFinalNotices)
+                            else
                             {
-                                grades.Add(grade.GetGrade());
-                                e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
-                                e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
-                                x += 40;
+                                //INSTANTANEOUS
+                                int x = 290;
+                                List<StudentGrade> studentFinalGrades = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 3, dbConnection.GetConnection());
+                                foreach (StudentGrade grade in studentFinalGrades)
+                                {
+                                    grades.Add(grade.GetGrade());
+                                    e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
+                                    x += 40;
+                                }
+                                //NOTICE
+                                x = 290;
+                                List<StudentGrade> studentFinalNotices = DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), 4, dbConnection.GetConnection());
+                                foreach (StudentGrade grade in studentFinalNotices)
+                                {
+                                    grades.Add(grade.GetGrade());
+                                    e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
+                                    x += 40;
+                                }
                             }
-                        }
 
-                        //Prosek
-                        e.Graphics.DrawString(Helper.SetStringValue("ПРОСЕК", "PROSEK", "ПРОСЈЕК"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(600, positionY));
-                        // Both grade rows feed this average, not only the first one.
-                        subjectAvg = Helper.CalculateAvg(grades);
-                        e.Graphics.DrawString(Helper.AddZeros(subjectAvg.ToString()), new Font("Arial", 10, FontStyle.Bold), Brushes.DarkRed, new PointF(610, positionY + 20));
-                        // A subject is added to the footer averages only if it counts toward the
-                        // average and has a nonzero value. A zero means nothing is recorded, and
-                        // it would otherwise pull the overall average down. The same rule applies
-                        // to the term and final grades below.
-                        if (subjectAvg != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
-                        {
-                            subjectAvgs.Add(Helper.CalculateAvg(grades));
-                        }
+                            //Prosek
+                            e.Graphics.DrawString(Helper.SetStringValue("ПРОСЕК", "PROSEK", "ПРОСЈЕК"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(600, positionY));
+                            // Both grade rows feed this average, not only the first one.
+                            subjectAvg = Helper.CalculateAvg(grades);
+                            e.Graphics.DrawString(Helper.AddZeros(subjectAvg.ToString()), new Font("Arial", 10, FontStyle.Bold), Brushes.DarkRed, new PointF(610, positionY + 20));
+                            // A subject is added to the footer averages only if it counts toward the
+                            // average and has a nonzero value. A zero means nothing is recorded, and
+                            // it would otherwise pull the overall average down. The same rule applies
+                            // to the term and final grades below.
+                            if (subjectAvg != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            {
+                                subjectAvgs.Add(Helper.CalculateAvg(grades));
+                            }
 
-                        //Tromesecje
-                        e.Graphics.DrawString(Helper.SetStringValue("ТРОМЕСЕЧЈЕ", "TROMESEČJE", "ТРОМЈЕСЕЧЈЕ"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(645, positionY));
-                        // 0 means there is no term grade. It is still passed to Helper.IntToString
-                        // for display.
-                        semesterGrade = DBSelect.GetStudentNoticeForSubject(currentSubjectId, studentJMBG, term, dbConnection.GetConnection());
-                        e.Graphics.DrawString(Helper.IntToString(semesterGrade), new Font("Arial", 10, FontStyle.Bold), Brushes.DarkRed, new PointF(675, positionY + 20));
-                        if (semesterGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
-                        {
-                            gradesSemester.Add(semesterGrade);
-                        }
+                            //Tromesecje
+                            e.Graphics.DrawString(Helper.SetStringValue("ТРОМЕСЕЧЈЕ", "TROMESEČJE", "ТРОМЈЕСЕЧЈЕ"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(645, positionY));
+                            // 0 means there is no term grade. It is still passed to Helper.IntToString
+                            // for display.
+                            semesterGrade = DBSelect.GetStudentNoticeForSubject(currentSubjectId, studentJMBG, term, dbConnection.GetConnection());
+                            e.Graphics.DrawString(Helper.IntToString(semesterGrade), new Font("Arial", 10, FontStyle.Bold), Brushes.DarkRed, new PointF(675, positionY + 20));
+                            if (semesterGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            {
+                                gradesSemester.Add(semesterGrade);
+                            }
 
-                        //Zakljucna
-                        e.Graphics.DrawString(Helper.SetStringValue("ЗАКЉУЧНА", "ZAKLJUČNA", "ЗАКЉУЧНА"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(715, positionY));
-                        finalGrade = DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection());
-                        e.Graphics.DrawString(Helper.IntToString(finalGrade), new Font("Arial", 12, FontStyle.Bold), Brushes.DarkRed, new PointF(735, positionY + 20));
-                        if (finalGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
-                        {
-                            gradesFinal.Add(DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection()));
-                        }
+                            //Zakljucna
+                            e.Graphics.DrawString(Helper.SetStringValue("ЗАКЉУЧНА", "ZAKLJUČNA", "ЗАКЉУЧНА"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(715, positionY));
+                            finalGrade = DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection());
+                            e.Graphics.DrawString(Helper.IntToString(finalGrade), new Font("Arial", 12, FontStyle.Bold), Brushes.DarkRed, new PointF(735, positionY + 20));
+                            if (finalGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            {
+                                gradesFinal.Add(DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection()));
+                            }
 
-                        // Moves 50 past the second grade row. Together with the earlier +10, that
-                        // makes the 60-unit row height that canFit's reserve of 100 covers.
-                        positionY += 50;
+                            // Moves 50 past the second grade row. Together with the earlier +10, that
+                            // makes the 60-unit row height that canFit's reserve of 100 covers.
+                            positionY += 50;
+                        }
                         currentSubjectPosition = i + 1;
                     }
                 }
