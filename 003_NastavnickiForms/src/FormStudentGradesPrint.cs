@@ -586,17 +586,15 @@ namespace Nastavnicki.Forms
                             // grades), 20 after them, and 15, 30 or 45 for each description by its
                             // length. A descriptive subject has no average, term or final grade.
                             positionY += 20;
-                            List<StudentGrade> concludedGrades = DBSelect.GetStudentGrades(studentJMBG, currentSubjectId.ToString(), dbConnection.GetConnection()).FindAll(grade => grade.IsConcluded());
                             foreach (List<StudentGrade> section in new List<StudentGrade>[] {
                                 DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), term == 1 ? 1 : 3, dbConnection.GetConnection()),
                                 DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, currentSubjectId.ToString(), term == 1 ? 2 : 4, dbConnection.GetConnection()),
-                                concludedGrades })
+                                DBSelect.GetStudentGrades(studentJMBG, currentSubjectId.ToString(), dbConnection.GetConnection()).FindAll(grade => grade.IsConcluded()) })
                             {
                                 foreach (StudentGrade grade in section)
                                 {
                                     printGradeInMoreLines(grade, e, positionY);
-                                    int descriptionLength = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection()).Length;
-                                    positionY += descriptionLength <= 100 ? 15 : descriptionLength <= 200 ? 30 : 45;
+                                    positionY += descriptionHeight(grade);
                                 }
                                 positionY += 20;
                             }
@@ -808,7 +806,6 @@ namespace Nastavnicki.Forms
         {
             int firstGrade;
             int secondGrade;
-            string description = "";
 
             // Term 1 uses grade kinds 1 and 2 and other terms use 3 and 4, the same split
             // printSection reads.
@@ -829,37 +826,13 @@ namespace Nastavnicki.Forms
 
                 foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), firstGrade, dbConnection.GetConnection()))
                 {
-                    description = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection());
-                    if (description.Length <= 100)
-                    {
-                        currentPositionY += 15;
-                    }
-                    else if (description.Length > 100 && description.Length <= 200)
-                    {
-                        currentPositionY += 30;
-                    }
-                    else
-                    {
-                        currentPositionY += 45;
-                    }
+                    currentPositionY += descriptionHeight(grade);
                 }
                 currentPositionY += 20;
 
                 foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), secondGrade, dbConnection.GetConnection()))
                 {
-                    description = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection());
-                    if (description.Length <= 100)
-                    {
-                        currentPositionY += 15;
-                    }
-                    else if (description.Length > 100 && description.Length <= 200)
-                    {
-                        currentPositionY += 30;
-                    }
-                    else
-                    {
-                        currentPositionY += 45;
-                    }
+                    currentPositionY += descriptionHeight(grade);
                 }
                 currentPositionY += 20;
 
@@ -868,19 +841,7 @@ namespace Nastavnicki.Forms
                 {
                     if (grade.IsConcluded())
                     {
-                        description = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection());
-                        if (description.Length <= 100)
-                        {
-                            currentPositionY += 15;
-                        }
-                        else if (description.Length > 100 && description.Length <= 200)
-                        {
-                            currentPositionY += 30;
-                        }
-                        else
-                        {
-                            currentPositionY += 45;
-                        }
+                        currentPositionY += descriptionHeight(grade);
                     }
                 }
                 currentPositionY += 20;
@@ -898,6 +859,27 @@ namespace Nastavnicki.Forms
             else
             {
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// The height canFit and printSection give a grade's description: 15, 30 or 45 for up to
+        /// 100, up to 200 or over 200 characters.
+        /// </summary>
+        private int descriptionHeight(StudentGrade grade)
+        {
+            int length = DBSelect.GetGradeDescription(grade.GetGrade().ToString(), dbConnection.GetConnection()).Length;
+            if (length <= 100)
+            {
+                return 15;
+            }
+            else if (length <= 200)
+            {
+                return 30;
+            }
+            else
+            {
+                return 45;
             }
         }
 
