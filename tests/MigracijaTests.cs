@@ -88,10 +88,11 @@ namespace Tests
                     Assert.False(TempExists());
                     Assert.Equal("2024/2025 2024-09-01 2024-12-29 2025-01-15 2025-06-20",
                         db.Scalar("select concat_ws(' ', skolska_god, prvo_pocetak, prvo_kraj, drugo_poc, drugo_kraj) from skolska_godina"));
-                    Assert.Equal("1 I 1 -,2 II 1 n1,3 III 1 -,4 IV 1 n3",
+                    Assert.Equal("1 I 1 -,2 II 1 -,3 III 1 -,4 IV 1 n3",
                         db.Scalar("select group_concat(concat_ws(' ', id_odeljenja, razred, indeks, ifnull(jmbg_nastavnik, '-')) order by id_odeljenja) from odeljenje"));
                     Assert.Equal("u1 2,u2 3,u3 4,u6 -",
                         db.Scalar("select group_concat(concat_ws(' ', jmbg_ucenik, ifnull(id_odeljenja, '-')) order by jmbg_ucenik) from ucenik"));
+                    Assert.Equal("Д'Амико", db.Scalar("select prezime from ucenik where jmbg_ucenik = 'u3'"));
                     Assert.Equal("1 2 n1", db.Scalar("select group_concat(concat_ws(' ', id_predmeta, id_odeljenja, jmbg_nastavnik)) from nastavnik_predmet_odeljenje"));
                     Assert.Equal("u1 0 1,u1 1 5,u2 0 1,u2 0 2,u2 0 7,u3 0 1",
                         db.Scalar("select group_concat(concat_ws(' ', jmbg_ucenik, izborni, id_predmeta) order by jmbg_ucenik, id_predmeta) from dnevnik"));

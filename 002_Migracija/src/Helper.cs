@@ -65,15 +65,16 @@ namespace Migracija
         }
 
         /// <summary>
-        /// Wraps a value in quotes for inlined SQL and turns null or empty into the bare word null.
-        /// Quotes inside the value are not escaped.
+        /// Adds a value to the command as a parameter and returns the parameter's name for the SQL
+        /// text; null or empty gives the bare word null.
         /// </summary>
-        public static string ReturnNull(string s)
+        public static string ReturnNull(MySqlCommand command, string s)
         {
             if (String.IsNullOrEmpty(s))
                 return "null";
-            else
-                return "'" + s + "'";
+            string name = "@p" + command.Parameters.Count;
+            command.Parameters.AddWithValue(name, s);
+            return name;
         }
 
         /// <summary>

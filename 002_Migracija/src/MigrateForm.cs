@@ -19,6 +19,7 @@ namespace Migracija
         private delegate void SetProgresBarValueDelegate(int value);
         private delegate void ShowOkButtonDelegate();
         private delegate void UpdateLabelTextDelegate(string newText);
+        private delegate void SetLabelColorDelegate(Color color);
         private const string SCHOOL_TEMP_NAME = "ssskolatemp";
 
         private string[] generations;
@@ -86,10 +87,23 @@ namespace Migracija
         {
             while (true)
             {
-                lblMessage.ForeColor = Color.DarkRed;
+                SetLabelColor(Color.DarkRed);
                 Thread.Sleep(200);
-                lblMessage.ForeColor = Color.Red;
+                SetLabelColor(Color.Red);
                 Thread.Sleep(200);
+            }
+        }
+
+        private void SetLabelColor(Color color)
+        {
+            if (this.lblMessage.InvokeRequired)
+            {
+                SetLabelColorDelegate d = new SetLabelColorDelegate(SetLabelColor);
+                this.lblMessage.Invoke(d, new object[] { color });
+            }
+            else
+            {
+                this.lblMessage.ForeColor = color;
             }
         }
 
@@ -199,9 +213,9 @@ namespace Migracija
                 MigrateDiary();
                 Logger.LogInfo("MigrateDiary finished successfully!");
 
-                DropTempDataBase();
-
                 transaction.Commit();
+
+                DropTempDataBase();
                 UpdateLabelText(Helper.SetStringValue("Миграција успешно завршена!", "Migracija uspešno završena!", "Миграција успешно завршена!"));
                 FinishUp(true);
                 Logger.LogInfo("Connections closed.");
@@ -330,7 +344,8 @@ namespace Migracija
                     AddColumnParameters(mySqlCommand2, 2, 5, 6, 7, 8);
                     mySqlCommand2.ExecuteNonQuery();
                     id++;
-                    mySqlCommand2 = new MySqlCommand("insert into odeljenje values (" + id + ",'II',@col2," + Helper.ReturnNull(mySqlReader.GetString(3)) + ",null,@col5,@col6,@col7,@col8)", connNew);
+                    mySqlCommand2 = new MySqlCommand(null, connNew);
+                    mySqlCommand2.CommandText = "insert into odeljenje values (" + id + ",'II',@col2," + Helper.ReturnNull(mySqlCommand2, mySqlReader.IsDBNull(3) ? null : mySqlReader.GetString(3)) + ",null,@col5,@col6,@col7,@col8)";
                     AddColumnParameters(mySqlCommand2, 2, 5, 6, 7, 8);
                     mySqlCommand2.ExecuteNonQuery();
                     id++;
@@ -341,7 +356,8 @@ namespace Migracija
                     {
                         if (mySqlReader.IsDBNull(3))
                         {
-                            mySqlCommand2 = new MySqlCommand("insert into odeljenje values (" + id + ",@razred," + Helper.ReturnNull(mySqlReader.GetString(2)) + ",null,null,@col5,@col6,@col7,@col8)", connNew);
+                            mySqlCommand2 = new MySqlCommand(null, connNew);
+                            mySqlCommand2.CommandText = "insert into odeljenje values (" + id + ",@razred," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(2)) + ",null,null,@col5,@col6,@col7,@col8)";
                             mySqlCommand2.Parameters.AddWithValue("@razred", Helper.NextClass(mySqlReader.GetString(1)));
                             AddColumnParameters(mySqlCommand2, 5, 6, 7, 8);
                             mySqlCommand2.ExecuteNonQuery();
@@ -349,7 +365,8 @@ namespace Migracija
                         }
                         else
                         {
-                            mySqlCommand2 = new MySqlCommand("insert into odeljenje values (" + id + ",@razred," + Helper.ReturnNull(mySqlReader.GetString(2)) + ",@col3,null,@col5,@col6,@col7,@col8)", connNew);
+                            mySqlCommand2 = new MySqlCommand(null, connNew);
+                            mySqlCommand2.CommandText = "insert into odeljenje values (" + id + ",@razred," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(2)) + ",@col3,null,@col5,@col6,@col7,@col8)";
                             mySqlCommand2.Parameters.AddWithValue("@razred", Helper.NextClass(mySqlReader.GetString(1)));
                             AddColumnParameters(mySqlCommand2, 3, 5, 6, 7, 8);
                             mySqlCommand2.ExecuteNonQuery();
@@ -385,12 +402,14 @@ namespace Migracija
                     {
                         if (mySqlReader.IsDBNull(13) || !mySqlReader.GetMySqlDateTime(13).IsValidDateTime)
                         {
-                            mySqlCommand2 = new MySqlCommand("insert into ucenik values (" + Helper.ReturnNull(mySqlReader.GetString(0)) + ",null,null," + id + "," + Helper.ReturnNull(mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlReader.GetString(10)).ToLower() + "," + Helper.ReturnNull(mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlReader.GetString(12)) + ",null," + Helper.ReturnNull(mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + ")", connNew);
+                            mySqlCommand2 = new MySqlCommand(null, connNew);
+                            mySqlCommand2.CommandText = "insert into ucenik values (" + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(0)) + ",null,null," + id + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(10).ToLower()) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(12)) + ",null," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + ")";
                             mySqlCommand2.ExecuteNonQuery();
                         }
                         else
                         {
-                            mySqlCommand2 = new MySqlCommand("insert into ucenik values (" + Helper.ReturnNull(mySqlReader.GetString(0)) + ",null,null," + id + "," + Helper.ReturnNull(mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlReader.GetString(10)).ToLower() + "," + Helper.ReturnNull(mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlReader.GetString(12)) + ",'" + Helper.ReturnDate(mySqlReader.GetDateTime(13)) + "'," + Helper.ReturnNull(mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + ")", connNew);
+                            mySqlCommand2 = new MySqlCommand(null, connNew);
+                            mySqlCommand2.CommandText = "insert into ucenik values (" + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(0)) + ",null,null," + id + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(10).ToLower()) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(12)) + ",'" + Helper.ReturnDate(mySqlReader.GetDateTime(13)) + "'," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + ")";
                             mySqlCommand2.ExecuteNonQuery();
                         }
                     }
@@ -419,14 +438,16 @@ namespace Migracija
                 try
                 {
 
-                    if (mySqlReader.IsDBNull(13))
+                    if (mySqlReader.IsDBNull(13) || !mySqlReader.GetMySqlDateTime(13).IsValidDateTime)
                     {
-                        mySqlCommand2 = new MySqlCommand("insert into ucenik values (" + Helper.ReturnNull(mySqlReader.GetString(0)) + ",null,null,null," + Helper.ReturnNull(mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlReader.GetString(10)).ToLower() + "," + Helper.ReturnNull(mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlReader.GetString(12)) + ",null," + Helper.ReturnNull(mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + ")", connNew);
+                        mySqlCommand2 = new MySqlCommand(null, connNew);
+                        mySqlCommand2.CommandText = "insert into ucenik values (" + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(0)) + ",null,null,null," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(10).ToLower()) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(12)) + ",null," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + ")";
                         mySqlCommand2.ExecuteNonQuery();
                     }
                     else
                     {
-                        mySqlCommand2 = new MySqlCommand("insert into ucenik values (" + Helper.ReturnNull(mySqlReader.GetString(0)) + ",null,null,null," + Helper.ReturnNull(mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlReader.GetString(10)).ToLower() + "," + Helper.ReturnNull(mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlReader.GetString(12)) + ",'" + Helper.ReturnDate(mySqlReader.GetDateTime(13)) + "'," + Helper.ReturnNull(mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlReader.GetString(7)) + ")", connNew);
+                        mySqlCommand2 = new MySqlCommand(null, connNew);
+                        mySqlCommand2.CommandText = "insert into ucenik values (" + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(0)) + ",null,null,null," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(4)) + "," + mySqlReader.GetInt32(5) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(6)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(8)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(9)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(10).ToLower()) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(11)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(12)) + ",'" + Helper.ReturnDate(mySqlReader.GetDateTime(13)) + "'," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(14)) + "," + mySqlReader.GetInt32(15) + "," + mySqlReader.GetInt32(16) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(17)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(18)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(19)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(20)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(21)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(22)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(23)) + "," + Helper.ReturnNull(mySqlCommand2, mySqlReader.GetString(7)) + ")";
                         mySqlCommand2.ExecuteNonQuery();
                     }
                 }
