@@ -140,6 +140,17 @@ namespace Tests
                 Assert.Equal(0, db.Count("ucenik_napomena", links + "4"));
                 Assert.Equal("", Get<Button>(form, "btnRemarkField12").Text);
 
+                // The first custom remark of an empty remark table gets id 1.
+                db.Scalar("delete from ucenik_napomena; delete from napomena");
+                OnDialog<FormRemarks>(remarks =>
+                {
+                    Get<RichTextBox>(remarks, "txtCustomRemark").Text = "Прва напомена";
+                    Click(remarks, "btnCustomRemarkEnter");
+                });
+                Click(form, "btnRemarkField12");
+                Assert.Equal("Прва напомена", db.Scalar("select opis_napomene from napomena where id_napomene = 1"));
+                Assert.Equal(1, db.Count("ucenik_napomena", links + "1"));
+
                 form.Close();
                 conn.CloseConnection();
             }
@@ -181,6 +192,9 @@ namespace Tests
                 Assert.Equal("5", serbian.Cells["GradeValue11"].Value);
                 Assert.Equal("4", serbian.Cells["GradeValue12"].Value);
                 Assert.Equal("4", serbian.Cells["GradeValue21"].Value);
+                // Математика has nine first-term grades; the eight slots hold the first eight.
+                Assert.Equal("3", SubjectRow(viewer, "Математика").Cells["GradeValue11"].Value);
+                Assert.Equal("5", SubjectRow(viewer, "Математика").Cells["GradeValue18"].Value);
                 Assert.Equal("Ликовно се изражава маштовито и уредно", SubjectRow(viewer, "Ликовна култура").Cells["GradeDescription11"].Value);
                 viewer.Close();
                 Application.DoEvents();

@@ -86,9 +86,9 @@ namespace DataLogic.DBQueries
 
             while (reader.Read())
             {
-                // On an empty table MAX returns NULL and GetInt32 throws, so this path assumes at
-                // least one remark already exists.
-                lastId = reader.GetInt32(0);
+                // On an empty table MAX returns NULL, and the first remark gets id 1.
+                if (!reader.IsDBNull(0))
+                    lastId = reader.GetInt32(0);
             }
             reader.Close();
 

@@ -1019,10 +1019,10 @@ namespace DataLogic.DBQueries
         }
 
         /// <summary>
-        /// Fills a fixed array of 8 Grade slots in date order. A ninth non-concluded grade in one
-        /// subject and semester throws IndexOutOfRangeException, and unused slots stay at their
-        /// default value. Assigning through grades[i] only works if Grade is a struct. If it were a
-        /// class, the elements would be null.
+        /// Fills a fixed array of 8 Grade slots in date order. Grades after the eighth non-concluded
+        /// one in a subject and semester have no slot and are left out, and unused slots stay at
+        /// their default value. Assigning through grades[i] only works if Grade is a struct. If it
+        /// were a class, the elements would be null.
         /// </summary>
         static DataLogic.Model.Grade[] GetStudentGrades(string studentJMBG, string subjectId, string semester, MySqlConnection conn)
         {
@@ -1036,15 +1036,21 @@ namespace DataLogic.DBQueries
             selectCommand.Parameters.AddWithValue("@subjectId", subjectId);
             selectCommand.Parameters.AddWithValue("@semester", semester);
             reader = selectCommand.ExecuteReader();
-            while(reader.Read())
+            try
             {
-                grades[i].GradeValue = reader.GetInt32(0).ToString();
-                grades[i].GradeDate = reader.GetDateTime(1).ToShortDateString();
-                grades[i].GradeType = reader.GetInt32(2).ToString();
-                grades[i].GradeDescription = reader.GetString(3);
-                i++;
+                while(i < grades.Length && reader.Read())
+                {
+                    grades[i].GradeValue = reader.GetInt32(0).ToString();
+                    grades[i].GradeDate = reader.GetDateTime(1).ToShortDateString();
+                    grades[i].GradeType = reader.GetInt32(2).ToString();
+                    grades[i].GradeDescription = reader.GetString(3);
+                    i++;
+                }
             }
-            reader.Close();  
+            finally
+            {
+                reader.Close();
+            }
             return grades;
         }
 
