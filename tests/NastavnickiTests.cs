@@ -150,6 +150,8 @@ namespace Tests
             Assert.Equal("2", page.Text);
             Click(sheet, "btnScrollUp");
             Assert.Equal("1", page.Text);
+            // One preview renders the sheet: the designer's and the scrolled-away ones leave the panel.
+            Assert.Single(Get<Panel>(sheet, "reportViewerPanel").Controls);
 
             int jobs = CompletedJobs();
             sheet.printGrades(false);

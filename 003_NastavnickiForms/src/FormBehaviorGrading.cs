@@ -664,25 +664,37 @@ namespace Nastavnicki.Forms
         }
 
         /// <summary>
-        /// Runs on its own thread and never returns on its own; it ends only through Abort. Each
-        /// phase lasts 200 ms, so one yellow-to-white blink takes 400 ms. Nothing changes while
+        /// Runs on its own thread and never returns on its own; it ends through Abort or with the
+        /// program. Each phase lasts 200 ms, so one yellow-to-white blink takes 400 ms. The colours
+        /// change on the form's thread, which also clears activeButton; nothing changes while
         /// activeButton is null.
         /// </summary>
         private void StartFlashing()
         {
+            // In the background, so the thread does not keep the program alive while this form
+            // is hidden; set here, since the callers start the thread only while it is Unstarted.
+            Thread.CurrentThread.IsBackground = true;
             while (true)
             {
                 if (activeButton != null)
-                {
-                    activeButton.BackColor = Color.FromArgb(255, 255, 128);
-                    lblPleaseInsertGrade.ForeColor = Color.DarkRed;
-                }
+                    Invoke((MethodInvoker)delegate
+                    {
+                        if (activeButton != null)
+                        {
+                            activeButton.BackColor = Color.FromArgb(255, 255, 128);
+                            lblPleaseInsertGrade.ForeColor = Color.DarkRed;
+                        }
+                    });
                 Thread.Sleep(200);
                 if (activeButton != null)
-                {
-                    activeButton.BackColor = Color.White;
-                    lblPleaseInsertGrade.ForeColor = Color.Red;
-                }
+                    Invoke((MethodInvoker)delegate
+                    {
+                        if (activeButton != null)
+                        {
+                            activeButton.BackColor = Color.White;
+                            lblPleaseInsertGrade.ForeColor = Color.Red;
+                        }
+                    });
                 Thread.Sleep(200);
             }
         }

@@ -141,7 +141,10 @@ namespace Nastavnicki.Forms
         }
         private void btnCustomRemark_Click(object sender, EventArgs e)
         {
-            // The custom text is stored first so it has an id to hand back like a stock remark.
+            // An empty text is no remark. Otherwise the custom text is stored first, so it has an
+            // id to hand back like a stock remark.
+            if (String.IsNullOrWhiteSpace(txtCustomRemark.Text))
+                return;
             int remarkId = DBInsert.InsertCustomRemark(txtCustomRemark.Text, dbConnection.GetConnection());            
             string description = txtCustomRemark.Text;
             if (remarkFieldButton.Tag != null)

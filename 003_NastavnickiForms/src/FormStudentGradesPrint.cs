@@ -71,6 +71,8 @@ namespace Nastavnicki.Forms
             subjects = DBSelect.GetStudentSubjectsWithoutBehaviour(classId, studentJMBG, dbConnection.GetConnection());
             numberOfSubjects = subjects.Count;
             currentSubjectPosition = 0;
+            // setupReport adds its own preview, so the designer's one leaves the panel.
+            reportViewerPanel.Controls.Remove(reportViewer);
             setupReport(showPage);
             reportViewer.Visible = true;
             reportViewerPanel.VerticalScroll.Maximum = 0;
@@ -922,7 +924,7 @@ namespace Nastavnicki.Forms
             {
                 showPage--;
                 reportViewer.Hide();
-                Controls.Remove(reportViewer);
+                reportViewerPanel.Controls.Remove(reportViewer);
                 setupReport(showPage);
                 reportViewer.Visible = true;
             }
@@ -940,7 +942,7 @@ namespace Nastavnicki.Forms
                 // The old control is hidden before its replacement is added, so only the new
                 // preview shows. setupReport adds the replacement to reportViewerPanel.
                 reportViewer.Hide();
-                Controls.Remove(reportViewer);
+                reportViewerPanel.Controls.Remove(reportViewer);
                 setupReport(showPage);
                 reportViewer.Visible = true;
             }
