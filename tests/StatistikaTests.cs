@@ -126,6 +126,9 @@ namespace Tests
                 // 29 more pupils make II-1 run to a second page.
                 db.Scalar("insert into ucenik (jmbg_ucenik,id_odeljenja,prezime,redni_broj,ime,sifra_obr_prof,sifra_pod_rada) " +
                           "select concat('X',seq),1,'Нови',seq+3,'Ученик',1,1 from seq_1_to_29");
+                // Quarter grades: Аца's 5 is no failed notice, Вук's 1 is.
+                db.Scalar("insert into ocena (jmbg_ucenik,id_predmeta,vrednost,zakljucna,rbr_kvalifikacionogp,id_oblasti,opisna,opomena,datum) " +
+                          "values ('U1',2,5,1,1,0,0,0,'2024-11-15'),('U3',2,1,1,1,0,0,1,'2024-11-15')");
                 var form = Menu<classStatForm2>(Login(db.Name, "2222"), "мenuItemI2");
                 Assert.False(Find<ComboBox>(form, "classComboBox").Enabled);
                 Find<RadioButton>(form, "mgRadioButton").Checked = true;
@@ -139,6 +142,8 @@ namespace Tests
                 var pupils = (Array)Field(form, "allStudentsComplete");
                 Assert.Equal(4.5m, Field(pupils.GetValue(0), "avg"));
                 Assert.Equal("1", Call(pupils.GetValue(2), "GetStudentSubjectFinalGrade", 2));
+                Assert.Equal(false, Field(pupils.GetValue(0), "hasFailedNotice"));
+                Assert.Equal(true, Field(pupils.GetValue(2), "hasFailedNotice"));
                 Assert.Equal(3.5m, Field(form, "classAvg"));
                 var subjects = (Array)Field(form, "allSubjectsComplete");
                 Assert.Equal(4.2m, Call(subjects.GetValue(0), "getAverage"));   // Српски: 21 / 5 grades

@@ -12,9 +12,9 @@ namespace Statistika
             DateTime now = DateTime.Now;
             // Autumn to the end of January counts as the first term; early February to late August
             // as the second. On the boundary days neither button is set.
-            if (now > new DateTime(now.Year, 9, 1) && now < new DateTime(now.Year + 1, 1, 1) || now > new DateTime(now.Year, 1, 1) && now < new DateTime(now.Year, 1, 30))
+            if (now > new DateTime(now.Year, 9, 1) && now < new DateTime(now.Year + 1, 1, 1) || now > new DateTime(now.Year, 1, 1) && now < new DateTime(now.Year, 2, 1))
                 rb1.Checked = true;
-            else if (now > new DateTime(now.Year, 1, 30) && now < new DateTime(now.Year, 8, 30))
+            else if (now > new DateTime(now.Year, 2, 1) && now < new DateTime(now.Year, 8, 30))
                 rb2.Checked = true;
         }
 

@@ -391,12 +391,12 @@ namespace Statistika
             command10.Parameters.AddWithValue("@jmbg", this.jmbg);
 
             MySqlDataReader reader10 = command10.ExecuteReader();
-            // Any concluded grade in the earlier period of the term sets the flag; its value is
-            // not checked.
-            if (reader10.Read())
-                hasFailedNotice = true;
-            else
-                hasFailedNotice = false;
+            // A failing concluded grade (1) in the earlier period of the term, in any subject,
+            // sets the flag.
+            hasFailedNotice = false;
+            while (reader10.Read())
+                if (reader10.GetInt32(0) == 1)
+                    hasFailedNotice = true;
             reader10.Close();
         }
 

@@ -113,7 +113,7 @@ namespace Statistika
                 cmbZoom.Visible = false;
                 zoomLabel.Visible = false;
                 printButton.Visible = false;
-                this.Controls.Remove(printPreview);
+                panel1.Controls.Remove(printPreview);
                 setupReport();
 
                 string[] students = getStudents();
@@ -245,7 +245,7 @@ namespace Statistika
         private void zooming(object sender, EventArgs e)
         {
             printPreview.Hide();
-            this.Controls.Remove(printPreview);
+            panel1.Controls.Remove(printPreview);
             setupReport();
             printPreview.Visible = true;
             printButton.Focus();

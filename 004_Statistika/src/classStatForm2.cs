@@ -191,8 +191,7 @@ namespace Statistika
 
                 this.classComboBox.SelectedIndex = 0;
                 classComboBox.Enabled = false;
-                Text = Text + "   " + reader.GetString(0) + "-" + reader.GetString(1) + " " + reader.GetString(2) + " " +
-                       reader.GetString(3);
+                Text = Text + "   " + classComboBox.Text;
                 reader.Close();
             }
             else
@@ -364,7 +363,7 @@ namespace Statistika
                 printButton.Visible = false;
                 previousPage.Visible = false;
                 nextPage.Visible = false;
-                this.Controls.Remove(this.reportViewer);
+                this.panel1.Controls.Remove(this.reportViewer);
                 setupReport(showPage);
                 pageNumber = 1;
                 // New arrays are used so that entries left from a class with more students or
@@ -1385,24 +1384,24 @@ namespace Statistika
         private void zooming(object sender, EventArgs e)
         {
             reportViewer.Hide();
-            this.Controls.Remove(this.reportViewer);
+            this.panel1.Controls.Remove(this.reportViewer);
             setupReport(showPage);
             reportViewer.Visible = true;
             printButton.Focus();
         }
 
         /// <summary>
-        /// pageNumber holds the last page label the print handler reached, so showPage stops at
-        /// pageNumber - 1. When only one page was made, pageNumber stays 1 and the next link does
-        /// nothing.
+        /// The preview has a page for each half of the subjects (12 to a page) and of the students
+        /// (30 to a page), so showPage stops at the last of them. pageNumber holds the last page
+        /// label, which is 3 when only the students run over.
         /// </summary>
         private void nextPage_Click(object sender, EventArgs e)
         {
-            if (showPage < pageNumber - 1)
+            if (showPage < (numberOfSubjects > 12 ? 2 : 1) * (numberOfStudents > 30 ? 2 : 1) - 1)
             {
                 showPage++;
                 reportViewer.Hide();
-                this.Controls.Remove(this.reportViewer);
+                this.panel1.Controls.Remove(this.reportViewer);
                 setupReport(showPage);
                 reportViewer.Visible = true;
             }
@@ -1414,7 +1413,7 @@ namespace Statistika
             {
                 showPage--;
                 reportViewer.Hide();
-                this.Controls.Remove(this.reportViewer);
+                this.panel1.Controls.Remove(this.reportViewer);
                 setupReport(showPage);
                 reportViewer.Visible = true;
             }

@@ -95,8 +95,7 @@ namespace Statistika {
         // class, setting index 0 throws.
         classComboBox.SelectedIndex = 0;
         classComboBox.Enabled = false;
-        // This reads from the reader after Read() has returned false, that is, past the last row.
-        this.Text = this.Text + "   " + classesRd.GetString(0) + "-" + classesRd.GetString(1) + " " + classesRd.GetString(2) + " " + classesRd.GetString(3);
+        this.Text = this.Text + "   " + classComboBox.Text;
         classesRd.Close();
       }
       else {
@@ -160,10 +159,12 @@ namespace Statistika {
         // stale report.
         zoomLabel.Visible = false;
         printButton.Visible = false;
-        this.Controls.Remove(printPreview);
+        panel1.Controls.Remove(printPreview);
         // setupReport builds a fresh preview control. It is the newly shown control that renders
         // the page when made visible, which repaints with the new data.
         setupReport();
+        classSum = 0;
+        numberOfSubjectAvgs = 0;
 
         subjects = getSubjects();
 
@@ -484,7 +485,7 @@ namespace Statistika {
 
     private void zooming(object sender, EventArgs e) {
       printPreview.Hide();
-      this.Controls.Remove(printPreview);
+      panel1.Controls.Remove(printPreview);
 
       setupReport();
 

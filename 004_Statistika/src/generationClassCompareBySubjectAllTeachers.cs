@@ -407,9 +407,9 @@ namespace Statistika
                       
                     }                                  
                     // The first year group's chart goes under the table at y 700. Another page is
-                    // requested for the remaining charts.
+                    // requested for the remaining charts, if there are any.
                     e.Graphics.DrawImage(chartsPrint[0].getBarChart(), new System.Drawing.Point(35, 700));
-                    e.HasMorePages=true;
+                    e.HasMorePages = numberOfGenerations > 1;
                 }               
                 else
                     if (numberOfPages==2)

@@ -53,6 +53,7 @@ namespace Statistika
             this.numberOfStudents =  numberOfStudents;
             this.forPrinting = forPrinting;
             setPieChart();
+            pie.Dispose();
         }
 
         private void setPieChart()

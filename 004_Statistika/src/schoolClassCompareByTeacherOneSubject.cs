@@ -496,6 +496,10 @@ namespace Statistika
             subjectComboBox.Items.Clear();
             subjectComboBox.Text = "";
             subjectComboBox.Items.Clear();
+            // Emptying the teacher list, when the year group changes, leaves no teacher and no
+            // subjects.
+            if (teacherComboBox.SelectedIndex < 0)
+                return;
             MySqlDataReader reader;
             MySqlCommand command;
 
@@ -508,7 +512,7 @@ namespace Statistika
                                             + " and n.JMBG_NASTAVNIK=npo.JMBG_NASTAVNIK and "
                                             + "p.ID_PREDMETA=npo.ID_PREDMETA and  npo.ID_ODELJENJA=o.ID_ODELJENJA", conn);
                 // Splits at the first double space: for "A  B", surname is "A" and first name is
-                // "B". Text without a double space makes IndexOf return -1 and Substring throw.
+                // "B".
                 command.Parameters.AddWithValue("@prezime", teacherComboBox.Text.Substring(0, teacherComboBox.Text.IndexOf("  ")));
                 command.Parameters.AddWithValue("@ime", teacherComboBox.Text.Substring(teacherComboBox.Text.IndexOf("  ") + 2));
                 reader = command.ExecuteReader();
@@ -778,8 +782,7 @@ namespace Statistika
             }
 
 
-            // Prints the screen chart held in graphBox, not barPrint.
-            e.Graphics.DrawImage(graphBox.Image, new Point(35, 400));
+            e.Graphics.DrawImage(barPrint.getBarChart(), new Point(35, 400));
         }
 
 

@@ -32,6 +32,7 @@ namespace Statistika.Classes
             this.forPrinting = forPrinting;
 
             setBarChart();
+            bar.Dispose();
         }
 
         private void setBarChart()

@@ -45,6 +45,7 @@ namespace Statistika.Classes
             this.forPrinting = forPrinting;
 
             setPieChart();
+            pie.Dispose();
         }
 
         private void setPieChart()

@@ -369,6 +369,8 @@ namespace Statistika.Classes
             MySqlDataReader reader = cmd.ExecuteReader();
 
             while (reader.Read()) {
+                if (counter == grades.Length)
+                    Array.Resize(ref grades, counter * 2);
                 grades[counter] = reader.GetInt32(0);
                 counter++;
             }
@@ -513,11 +515,12 @@ namespace Statistika.Classes
             cmd.Parameters.AddWithValue("@semester", alsosemester);
             MySqlDataReader reader = cmd.ExecuteReader();
 
-            // Any concluded grade in the earlier period sets the flag, whatever its value.
-            if (reader.Read()) {
-                hasFailedNotice = true;
-            } else {
-                hasFailedNotice = false;
+            // A failing concluded grade (1) in the earlier period, in any subject, sets the flag.
+            hasFailedNotice = false;
+            while (reader.Read()) {
+                if (reader.GetInt32(0) == 1) {
+                    hasFailedNotice = true;
+                }
             }
 
             reader.Close();
