@@ -56,6 +56,17 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>Opens the remarks dialog from the empty field 12 and enters a text of one's own.</summary>
+        static void EnterCustomRemark(Form form, string text)
+        {
+            OnDialog<FormRemarks>(remarks =>
+            {
+                Get<RichTextBox>(remarks, "txtCustomRemark").Text = text;
+                Click(remarks, "btnCustomRemarkEnter");
+            });
+            Click(form, "btnRemarkField12");
+        }
+
         static object Behaviour(TestDb db, int period)
         {
             return db.Scalar("select vrednost from ocena where id_predmeta = 1 and jmbg_ucenik = '" + Vesna + "' and rbr_kvalifikacionogp = " + period);
@@ -117,12 +128,7 @@ namespace Tests
                 Assert.Equal(1, db.Count("ucenik_napomena", links + "1"));
                 Assert.EndsWith("Похваљен за успех на такмичењу", Get<Button>(form, "btnRemarkField11").Text);
 
-                OnDialog<FormRemarks>(remarks =>
-                {
-                    Get<RichTextBox>(remarks, "txtCustomRemark").Text = "Помаже другима";
-                    Click(remarks, "btnCustomRemarkEnter");
-                });
-                Click(form, "btnRemarkField12");
+                EnterCustomRemark(form, "Помаже другима");
                 Assert.Equal("Помаже другима", db.Scalar("select opis_napomene from napomena where id_napomene = 4"));
                 Assert.Equal(1, db.Count("ucenik_napomena", links + "4"));
                 Assert.EndsWith("Помаже другима", Get<Button>(form, "btnRemarkField12").Text);
@@ -142,12 +148,7 @@ namespace Tests
 
                 // The first custom remark of an empty remark table gets id 1.
                 db.Scalar("delete from ucenik_napomena; delete from napomena");
-                OnDialog<FormRemarks>(remarks =>
-                {
-                    Get<RichTextBox>(remarks, "txtCustomRemark").Text = "Прва напомена";
-                    Click(remarks, "btnCustomRemarkEnter");
-                });
-                Click(form, "btnRemarkField12");
+                EnterCustomRemark(form, "Прва напомена");
                 Assert.Equal("Прва напомена", db.Scalar("select opis_napomene from napomena where id_napomene = 1"));
                 Assert.Equal(1, db.Count("ucenik_napomena", links + "1"));
 
