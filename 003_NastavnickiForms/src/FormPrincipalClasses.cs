@@ -54,7 +54,7 @@ namespace Nastavnicki.Forms
 
         private void setPrinicipalName()
         {
-            lblPrincipalName.Text = DBSelect.getPrinicipalName(dbConnection.GetConnection());
+            lblPrincipalName.Text = DBSelect.getPrincipalName(dbConnection.GetConnection());
         }
 
         private void btnExit_Click(object sender, EventArgs e)

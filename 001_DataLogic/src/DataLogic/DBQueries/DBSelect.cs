@@ -137,7 +137,7 @@ namespace DataLogic.DBQueries
             return classLabels;
         }
 
-        public static string getPrinicipalName(MySqlConnection conn)
+        public static string getPrincipalName(MySqlConnection conn)
         {
             string name = string.Empty;
             selectCommand = new MySqlCommand("select direktor from skolska_godina", conn);
@@ -943,7 +943,7 @@ namespace DataLogic.DBQueries
             student.NumberOfJustifiedAbsents = GetNumberOfAbsent(studentJMBG, Nastavnicki.Classes.Helper.SemesterToTerm(semester), true, conn).ToString();
             student.NumberOfUnjustifiedAbsents = GetNumberOfAbsent(studentJMBG, Nastavnicki.Classes.Helper.SemesterToTerm(semester), false, conn).ToString();
 
-            student.АbsentsJustified = GetStudentAbsenceClasses(studentJMBG, semester, DataLogic.Model.AbsenceType.Justified, conn);
+            student.AbsentsJustified = GetStudentAbsenceClasses(studentJMBG, semester, DataLogic.Model.AbsenceType.Justified, conn);
             student.AbsentsUnjustified = GetStudentAbsenceClasses(studentJMBG, semester, DataLogic.Model.AbsenceType.Unjustified, conn);
 
             // opisna = 1 in the student's subject list marks a subject as descriptive.

@@ -41,11 +41,7 @@ namespace DataLogic.Model
             set { absentsUnjustified = value; }
         }
 
-        /// <summary>
-        /// The first letter of this property name is the Cyrillic А, not the Latin A, so code that
-        /// refers to it must use the same character.
-        /// </summary>
-        public List<Absence> АbsentsJustified
+        public List<Absence> AbsentsJustified
         {
             get { return absentsJustified; }
             set { absentsJustified = value; }

@@ -111,10 +111,7 @@ namespace Nastavnicki.Classes
         /// </summary>
         public static String ToMyDate(DateTime date)
         {
-            string retVal = string.Empty;
-            retVal = date.Year + "-" + date.Month + "-" + date.Day;
-
-            return retVal;
+            return date.Year + "-" + date.Month + "-" + date.Day;
         }
 
         /// <summary>
@@ -144,12 +141,12 @@ namespace Nastavnicki.Classes
 
             foreach (int g in grades)
             {
-                sum = sum + (decimal)g;
+                sum = sum + g;
             }
 
             if (grades.Count != 0)
             {
-                avg = decimal.Round(sum / (decimal)grades.Count, 2);
+                avg = decimal.Round(sum / grades.Count, 2);
             }
 
             return avg;
@@ -171,7 +168,7 @@ namespace Nastavnicki.Classes
 
             if (grades.Count != 0)
             {
-                avg = decimal.Round(sum / (decimal)grades.Count, 2);
+                avg = decimal.Round(sum / grades.Count, 2);
             }
 
             return avg;
