@@ -90,7 +90,7 @@ namespace Migracija
         /// class. It stays 0 when the old class is in lastGeneration or has no match, and the last
         /// row wins when several match.
         /// </summary>
-        public static int GetID8(int id, string lastGeneration, MySqlConnection connNew, MySqlConnection connOld)
+        public static int GetNextClassId(int id, string lastGeneration, MySqlConnection connNew, MySqlConnection connOld)
         {
             int result = 0;
             MySqlCommand myCommand = new MySqlCommand("select razred,indeks from odeljenje where id_odeljenja=" + id, connOld);
@@ -135,7 +135,7 @@ namespace Migracija
         /// </summary>
         public static string GetStepenOfOdeljenje(int id, string odeljenje_stepen, MySqlConnection connOld)
         {
-            string vreme = odeljenje_stepen;
+            string stepen = odeljenje_stepen;
 
             MySqlCommand myCommand = new MySqlCommand("select distinct sifra_stepena from ucenik where id_odeljenja=" + id, connOld);
             MySqlDataReader myReader = myCommand.ExecuteReader();
@@ -146,9 +146,9 @@ namespace Migracija
                 {
                     if (myReader.GetString(0) != odeljenje_stepen)
                     {
-                        if (getNumberOfStepen(vreme) < getNumberOfStepen(myReader.GetString(0)))
+                        if (getNumberOfStepen(stepen) < getNumberOfStepen(myReader.GetString(0)))
                         {
-                            vreme = myReader.GetString(0);
+                            stepen = myReader.GetString(0);
                         }
                     }
                 }
@@ -160,7 +160,7 @@ namespace Migracija
                 myReader.Close();
                 throw;
             }
-            return vreme;
+            return stepen;
         }
 
         /// <summary>
@@ -207,11 +207,11 @@ namespace Migracija
         /// <summary>
         /// Empty result when the id matches no class.
         /// </summary>
-        public static string GetClassGeneration(string classId, MySqlConnection connNewpom2)
+        public static string GetClassGeneration(string classId, MySqlConnection connection)
         {
             string generation = string.Empty;
 
-            MySqlCommand classCommand = new MySqlCommand("select razred from odeljenje where id_odeljenja=@idOdeljenja", connNewpom2);
+            MySqlCommand classCommand = new MySqlCommand("select razred from odeljenje where id_odeljenja=@idOdeljenja", connection);
             classCommand.Parameters.AddWithValue("@idOdeljenja", classId);
 
             MySqlDataReader classReader = classCommand.ExecuteReader();
@@ -230,7 +230,7 @@ namespace Migracija
         /// Caches by key, so the sql is run and logged only on the first call for a key. Later
         /// calls return the same list instance, and changes to it show in the cache.
         /// </summary>
-        public static List<int> GetPredmetiOfUcenik(string key, string sql, MySqlConnection connNewpom2, Hashtable mapaPredmeta)
+        public static List<int> GetPredmetiOfUcenik(string key, string sql, MySqlConnection connection, Hashtable mapaPredmeta)
         {
             if (mapaPredmeta.ContainsKey(key))
                 return (List<int>)mapaPredmeta[key];
@@ -238,7 +238,7 @@ namespace Migracija
             List<int> tempSubjectsIds = new List<int>();
             Logger.LogInfo("sql=" + sql);
 
-            MySqlCommand subjectCommand = new MySqlCommand(sql, connNewpom2);
+            MySqlCommand subjectCommand = new MySqlCommand(sql, connection);
 
             MySqlDataReader subjectReader = subjectCommand.ExecuteReader();
 
@@ -256,11 +256,11 @@ namespace Migracija
         /// A subject counts as compulsory only when a razred_predmet row exists with izborni = 0. A
         /// missing row counts as not compulsory.
         /// </summary>
-        public static bool SubjectIsObligatory(string subjectId, string generation, MySqlConnection connNewpom3)
+        public static bool SubjectIsObligatory(string subjectId, string generation, MySqlConnection connection)
         {
             bool isObligatory = false;
 
-            MySqlCommand razredPredmetCommand = new MySqlCommand("select izborni from razred_predmet where razred = @razred and id_predmeta = @idPredmeta", connNewpom3);
+            MySqlCommand razredPredmetCommand = new MySqlCommand("select izborni from razred_predmet where razred = @razred and id_predmeta = @idPredmeta", connection);
             razredPredmetCommand.Parameters.AddWithValue("@razred", generation);
             razredPredmetCommand.Parameters.AddWithValue("@idPredmeta", subjectId);
 

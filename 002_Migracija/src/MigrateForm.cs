@@ -389,7 +389,7 @@ namespace Migracija
                 int id;
                 try
                 {
-                    id = Helper.GetID8(mySqlReader.GetInt32(3), generations[generations.Length - 1], connNew, connOldPom);
+                    id = Helper.GetNextClassId(mySqlReader.GetInt32(3), generations[generations.Length - 1], connNew, connOldPom);
                 }
                 catch (Exception)
                 {
@@ -471,7 +471,7 @@ namespace Migracija
             mySqlReader = mySqlCommand.ExecuteReader();
             while (mySqlReader.Read())
             {
-                id = Helper.GetID8(mySqlReader.GetInt32(1), generations[generations.Length - 1], connNew, connOldPom);
+                id = Helper.GetNextClassId(mySqlReader.GetInt32(1), generations[generations.Length - 1], connNew, connOldPom);
 
                 if (id != 0)
                 {
