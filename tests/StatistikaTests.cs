@@ -129,7 +129,7 @@ namespace Tests
                 // Quarter grades: Аца's 5 is no failed notice, Вук's 1 is.
                 db.Scalar("insert into ocena (jmbg_ucenik,id_predmeta,vrednost,zakljucna,rbr_kvalifikacionogp,id_oblasti,opisna,opomena,datum) " +
                           "values ('U1',2,5,1,1,0,0,0,'2024-11-15'),('U3',2,1,1,1,0,0,1,'2024-11-15')");
-                var form = Menu<classStatForm2>(Login(db.Name, "2222"), "мenuItemI2");
+                var form = Menu<classStatForm2>(Login(db.Name, "2222"), "menuItemI2");
                 Assert.False(Find<ComboBox>(form, "classComboBox").Enabled);
                 Find<RadioButton>(form, "mgRadioButton").Checked = true;
                 var page = new System.Drawing.Rectangle();
@@ -151,11 +151,11 @@ namespace Tests
 
                 Assert.Equal(3, Field(form, "pageNumber"));
                 Call(form, "nextPage_Click", null, EventArgs.Empty);
-                Assert.Equal(1, ((PrintPreviewControl)Field(form, "reportViewer")).StartPage);
+                Assert.Equal(1, ((PrintPreviewControl)Field(form, "printPreview")).StartPage);
                 Call(form, "previousPage_Click", null, EventArgs.Empty);
                 Find<ComboBox>(form, "cmbZoom").SelectedItem = "150 %";
-                Assert.Equal(1.5, ((PrintPreviewControl)Field(form, "reportViewer")).Zoom);
-                Assert.Equal(0, ((PrintPreviewControl)Field(form, "reportViewer")).StartPage);
+                Assert.Equal(1.5, ((PrintPreviewControl)Field(form, "printPreview")).Zoom);
+                Assert.Equal(0, ((PrintPreviewControl)Field(form, "printPreview")).StartPage);
 
                 Find<RadioButton>(form, "blankoRadioButton").Checked = true;
                 Find<Button>(form, "goButton").PerformClick();
@@ -244,7 +244,7 @@ namespace Tests
             using (var db = new TestDb("statistika.sql"))
             {
                 welcomeForm menu = Login(db.Name, "1111");
-                foreach (string item in new[] { "menuItemI1", "мenuItemI2", "menuItemI3", "menuItemI4", "menuItemV", "menuItemVI", "menuItemVII", "menuItemVIII" })
+                foreach (string item in new[] { "menuItemI1", "menuItemI2", "menuItemI3", "menuItemI4", "menuItemV", "menuItemVI", "menuItemVII", "menuItemVIII" })
                 {
                     ((ToolStripMenuItem)Field(menu, item)).PerformClick();
                     Form screen = Open<Form>();

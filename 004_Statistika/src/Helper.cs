@@ -84,7 +84,7 @@ namespace Statistika
         /// Capitalises only the first character and lower-cases the rest; throws on an empty
         /// string.
         /// </summary>
-        public static string lowerString(string s)
+        public static string capitalizeFirst(string s)
         {
             return s[0].ToString().ToUpper() + s.ToLowerInvariant().Substring(1);
         }
@@ -106,7 +106,7 @@ namespace Statistika
 
         public static string GetTitle(bool firstTermChecked, bool concludedChecked)
         {
-            string title = "";
+            string title;
             if (firstTermChecked)
             {
                 title = "Прво полугодиште" + " - ";

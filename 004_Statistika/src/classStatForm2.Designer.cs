@@ -17,7 +17,7 @@ namespace Statistika
         private GroupBox groupBox1;
         private ComboBox classComboBox;
         private Panel panel1;
-        private PrintPreviewControl reportViewer;
+        private PrintPreviewControl printPreview;
         private ComboBox cmbZoom;
         private Label zoomLabel;
         private Label previousPage;
@@ -57,7 +57,7 @@ namespace Statistika
             this.clasLabel = new System.Windows.Forms.Label();
             this.classComboBox = new System.Windows.Forms.ComboBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.reportViewer = new System.Windows.Forms.PrintPreviewControl();
+            this.printPreview = new System.Windows.Forms.PrintPreviewControl();
             this.printDocument = new System.Drawing.Printing.PrintDocument();
             this.cmbZoom = new System.Windows.Forms.ComboBox();
             this.zoomLabel = new System.Windows.Forms.Label();
@@ -173,23 +173,23 @@ namespace Statistika
             this.panel1.AutoScroll = true;
             this.panel1.BackColor = System.Drawing.Color.Gainsboro;
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.panel1.Controls.Add(this.reportViewer);
+            this.panel1.Controls.Add(this.printPreview);
             this.panel1.Location = new System.Drawing.Point(10, 108);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(995, 612);
             this.panel1.TabIndex = 34;
             // 
-            // reportViewer
+            // printPreview
             // 
-            this.reportViewer.AutoZoom = false;
-            this.reportViewer.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.reportViewer.Document = this.printDocument;
-            this.reportViewer.Location = new System.Drawing.Point(0, 0);
-            this.reportViewer.Name = "reportViewer";
-            this.reportViewer.Size = new System.Drawing.Size(991, 608);
-            this.reportViewer.TabIndex = 0;
-            this.reportViewer.Visible = false;
-            this.reportViewer.Zoom = 0.5312232677502139;
+            this.printPreview.AutoZoom = false;
+            this.printPreview.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.printPreview.Document = this.printDocument;
+            this.printPreview.Location = new System.Drawing.Point(0, 0);
+            this.printPreview.Name = "printPreview";
+            this.printPreview.Size = new System.Drawing.Size(991, 608);
+            this.printPreview.TabIndex = 0;
+            this.printPreview.Visible = false;
+            this.printPreview.Zoom = 0.5312232677502139;
             // 
             // printDocument
             // 

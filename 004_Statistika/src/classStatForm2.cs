@@ -357,13 +357,13 @@ namespace Statistika
                 classAvg = new decimal(0);
                 classSum = new decimal(0);
                 numberOfPositiveStudents = 0;
-                reportViewer.Hide();
+                printPreview.Hide();
                 cmbZoom.Visible = false;
                 zoomLabel.Visible = false;
                 printButton.Visible = false;
                 previousPage.Visible = false;
                 nextPage.Visible = false;
-                this.panel1.Controls.Remove(this.reportViewer);
+                this.panel1.Controls.Remove(this.printPreview);
                 setupReport(showPage);
                 pageNumber = 1;
                 // New arrays are used so that entries left from a class with more students or
@@ -410,18 +410,16 @@ namespace Statistika
                     classAvg = decimal.Round(0, 2);
                 }
 
-                Subject subject;
                 for (int i = 0; i < numberOfSubjects; i++)
                 {
-                    subject = new Subject(subjects[i], conn, classComboBox.Text,
+                    allSubjectsComplete[i] = new Subject(subjects[i], conn, classComboBox.Text,
                         Helper.GetGradeType(mgRadioButton.Checked, fgRadioButton.Checked, tgRadioButton.Checked), firstRadioButton.Checked);
-                    allSubjectsComplete[i] = subject;
                 }
 
                 printButton.Show();
                 previousPage.Visible = true;
                 nextPage.Visible = true;
-                reportViewer.Visible = true;
+                printPreview.Visible = true;
                 cmbZoom.Visible = true;
                 zoomLabel.Visible = true;
                 // Landscape is set again here so a print started after this point uses the same
@@ -453,9 +451,9 @@ namespace Statistika
         private void setupReport(int page)
         {
             pageNumber = 1;
-            this.reportViewer = new PrintPreviewControl();
-            this.reportViewer.Document = printDocument;
-            this.reportViewer.Dock = DockStyle.Fill;
+            this.printPreview = new PrintPreviewControl();
+            this.printPreview.Document = printDocument;
+            this.printPreview.Dock = DockStyle.Fill;
             // Turning OriginAtMargins off overrides the designer setting. All draw coordinates are
             // then measured from the page's top-left corner instead of from the margins.
             this.printDocument.OriginAtMargins = false;
@@ -465,22 +463,22 @@ namespace Statistika
             // Mono's preview control keeps a document's earlier preview controller and then shows no
             // page; a fresh controller lets each new preview draw.
             printDocument.PrintController = new StandardPrintController();
-            reportViewer.Visible = false;
+            printPreview.Visible = false;
             // Any zoom text other than the four percentages falls back to 0.73. That covers the
             // whole-page entry and an empty selection before the first choice.
             if (cmbZoom.Text == "50 %")
-                this.reportViewer.Zoom = 0.5F;
+                this.printPreview.Zoom = 0.5F;
             else if (cmbZoom.Text == "100 %")
-                this.reportViewer.Zoom = 1F;
+                this.printPreview.Zoom = 1F;
             else if (cmbZoom.Text == "150 %")
-                this.reportViewer.Zoom = 1.5F;
+                this.printPreview.Zoom = 1.5F;
             else if (cmbZoom.Text == "200 %")
-                this.reportViewer.Zoom = 2F;
+                this.printPreview.Zoom = 2F;
             else
-                this.reportViewer.Zoom = 0.73F;
+                this.printPreview.Zoom = 0.73F;
             // StartPage is the zero-based index of the preview page to show, taken from showPage.
-            this.reportViewer.StartPage = page;
-            this.panel1.Controls.Add(this.reportViewer);
+            this.printPreview.StartPage = page;
+            this.panel1.Controls.Add(this.printPreview);
         }
 
         /// <summary>
@@ -1383,10 +1381,10 @@ namespace Statistika
         /// </summary>
         private void zooming(object sender, EventArgs e)
         {
-            reportViewer.Hide();
-            this.panel1.Controls.Remove(this.reportViewer);
+            printPreview.Hide();
+            this.panel1.Controls.Remove(this.printPreview);
             setupReport(showPage);
-            reportViewer.Visible = true;
+            printPreview.Visible = true;
             printButton.Focus();
         }
 
@@ -1400,10 +1398,10 @@ namespace Statistika
             if (showPage < (numberOfSubjects > 12 ? 2 : 1) * (numberOfStudents > 30 ? 2 : 1) - 1)
             {
                 showPage++;
-                reportViewer.Hide();
-                this.panel1.Controls.Remove(this.reportViewer);
+                printPreview.Hide();
+                this.panel1.Controls.Remove(this.printPreview);
                 setupReport(showPage);
-                reportViewer.Visible = true;
+                printPreview.Visible = true;
             }
         }
 
@@ -1412,10 +1410,10 @@ namespace Statistika
             if (showPage > 0)
             {
                 showPage--;
-                reportViewer.Hide();
-                this.panel1.Controls.Remove(this.reportViewer);
+                printPreview.Hide();
+                this.panel1.Controls.Remove(this.printPreview);
                 setupReport(showPage);
-                reportViewer.Visible = true;
+                printPreview.Visible = true;
             }
         }
     }

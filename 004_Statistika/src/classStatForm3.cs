@@ -55,8 +55,7 @@ namespace Statistika {
       MySqlDataReader dataRd = command.ExecuteReader();
       // If the table has several rows, the last one read wins. With no rows the year stays empty.
       while (dataRd.Read()) {
-        string value = dataRd.GetString(0);
-        schoolYear = value;
+        schoolYear = dataRd.GetString(0);
       }
 
       dataRd.Close();
@@ -229,11 +228,11 @@ namespace Statistika {
 
     private void printDocument_PrintPage(object sender, PrintPageEventArgs e) {
       int totalNumberOfPositiveStudents = 0,
-        totalNumberOfSufficientStudents = 0,
-          totalNumberOfInsufficientStudents = 0;
+        totalNumberOfInsufficientStudents = 0,
+          totalNumberOfUngradedStudents = 0;
       decimal positiveStudents = 0,
-        sufficientStudents = 0,
         insufficientStudents = 0,
+        ungradedStudents = 0,
         tempAvg = 0,
         subjectSum = 0;
 
@@ -241,9 +240,9 @@ namespace Statistika {
 
       // Six slots so the column total indexes 2..5 can be used directly.
       int[] statTotal = new int[6];
-      e.Graphics.DrawString("СТАТИСТИЧКИ ПОДАЦИ НА КРАЈУ " + getTerm() + " ПОЛУГОДИШТА ШКОЛСКЕ " + schoolYear, new Font("Arial", 11, FontStyle.Bold), Brushes.Black, new PointF((float)90, 50));
+      e.Graphics.DrawString("СТАТИСТИЧКИ ПОДАЦИ НА КРАЈУ " + getTerm() + " ПОЛУГОДИШТА ШКОЛСКЕ " + schoolYear, new Font("Arial", 11, FontStyle.Bold), Brushes.Black, new PointF(90, 50));
       // The text before the first space is the class, and the rest is the homeroom teacher's name.
-      e.Graphics.DrawString("ОДЕЉЕЊЕ " + classComboBox.Text.Substring(0, classComboBox.Text.IndexOf(" ")) + " , ОДЕЉЕНСКИ СТАРЕШИНА " + classComboBox.Text.Substring(classComboBox.Text.IndexOf(" ")), new Font("Arial", 11, FontStyle.Bold), Brushes.Black, new PointF((float)140, 70));
+      e.Graphics.DrawString("ОДЕЉЕЊЕ " + classComboBox.Text.Substring(0, classComboBox.Text.IndexOf(" ")) + " , ОДЕЉЕНСКИ СТАРЕШИНА " + classComboBox.Text.Substring(classComboBox.Text.IndexOf(" ")), new Font("Arial", 11, FontStyle.Bold), Brushes.Black, new PointF(140, 70));
 
       e.Graphics.DrawString(getTitle(), new Font("Arial", 10, FontStyle.Bold), Brushes.Black, new Point(260, 90));
 
@@ -371,11 +370,11 @@ namespace Statistika {
       for (int i = 0; i < numberOfSubjects; i++) {
         positiveStudents = 0;
         totalNumberOfPositiveStudents = 0;
-        totalNumberOfSufficientStudents = 0;
-        sufficientStudents = 0;
-        insufficientStudents = 0;
-        tempAvg = 0;
         totalNumberOfInsufficientStudents = 0;
+        insufficientStudents = 0;
+        ungradedStudents = 0;
+        tempAvg = 0;
+        totalNumberOfUngradedStudents = 0;
 
         e.Graphics.DrawRectangle(new Pen(Brushes.Black), 40, 350 + i * 30, 144, 30);
         e.Graphics.DrawString((i + 1).ToString() + ". " + Helper.cutString(allSubjectsComplete[i].getName(), 14), new Font("Arial", 10, FontStyle.Bold), Brushes.Black, new PointF(40, 350 + i * 30));
@@ -403,48 +402,48 @@ namespace Statistika {
             statTotal[j] = statTotal[j] + allSubjectsComplete[i].getGradeStats()[7 - j];
           }
 
-          // Index 0 holds the grade 1 count and index 1 the unassessed count. The "positive"
+          // Index 1 holds the grade 1 count and index 0 the unassessed count. The "positive"
           // column therefore sums grades 2 to 5. The labels are read from the header layout and
           // the column positions.
           totalNumberOfPositiveStudents = allSubjectsComplete[i].getGradeStats()[2] + allSubjectsComplete[i].getGradeStats()[3] +
                                           allSubjectsComplete[i].getGradeStats()[4] + allSubjectsComplete[i].getGradeStats()[5];
-          totalNumberOfSufficientStudents = allSubjectsComplete[i].getGradeStats()[1];
-          totalNumberOfInsufficientStudents = allSubjectsComplete[i].getGradeStats()[0];
+          totalNumberOfInsufficientStudents = allSubjectsComplete[i].getGradeStats()[1];
+          totalNumberOfUngradedStudents = allSubjectsComplete[i].getGradeStats()[0];
 
           if (allSubjectsComplete[i].getNumberOfStudents() == 0) {
             positiveStudents = decimal.Round(0, 2);
-            sufficientStudents = decimal.Round(0, 2);
             insufficientStudents = decimal.Round(0, 2);
+            ungradedStudents = decimal.Round(0, 2);
           }
           else {
             // Shares are percentages of getNumberOfStudents, rounded to 2 decimals. Example: 18
             // positive out of 24 gives 75.00. The zero-student branch above keeps this division
             // from throwing.
-            positiveStudents = decimal.Round(100 * (decimal)totalNumberOfPositiveStudents / (decimal)allSubjectsComplete[i].getNumberOfStudents(), 2);
-            sufficientStudents = decimal.Round(100 * (decimal)totalNumberOfSufficientStudents / (decimal)allSubjectsComplete[i].getNumberOfStudents(), 2);
-            insufficientStudents = decimal.Round(100 * (decimal)totalNumberOfInsufficientStudents / (decimal)allSubjectsComplete[i].getNumberOfStudents(), 2);
+            positiveStudents = decimal.Round(100 * (decimal)totalNumberOfPositiveStudents / allSubjectsComplete[i].getNumberOfStudents(), 2);
+            insufficientStudents = decimal.Round(100 * (decimal)totalNumberOfInsufficientStudents / allSubjectsComplete[i].getNumberOfStudents(), 2);
+            ungradedStudents = decimal.Round(100 * (decimal)totalNumberOfUngradedStudents / allSubjectsComplete[i].getNumberOfStudents(), 2);
           }
 
           // The x positions 444/544/644 for counts and 494/594/694 for percentages line up with
           // the paired header cells i = 5..10, at 184 + i * 50 plus a 10 pt inset.
           e.Graphics.DrawString(totalNumberOfPositiveStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(444, 355 + i * 30));
-          e.Graphics.DrawString(totalNumberOfSufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(544, 355 + i * 30));
-          e.Graphics.DrawString(totalNumberOfInsufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(644, 355 + i * 30));
+          e.Graphics.DrawString(totalNumberOfInsufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(544, 355 + i * 30));
+          e.Graphics.DrawString(totalNumberOfUngradedStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(644, 355 + i * 30));
 
           e.Graphics.DrawString(positiveStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(494, 355 + i * 30));
-          e.Graphics.DrawString(sufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(594, 355 + i * 30));
-          e.Graphics.DrawString(insufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(694, 355 + i * 30));
+          e.Graphics.DrawString(insufficientStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(594, 355 + i * 30));
+          e.Graphics.DrawString(ungradedStudents.ToString(), new Font("Arial", 10, FontStyle.Regular), Brushes.Black, new PointF(694, 355 + i * 30));
 
           // A subject adds to the overall average only when it has at least one grade from 1 to 5.
           // Otherwise its cell shows 0 and it is left out of subjectSum and subjectsWithStudents,
           // so empty subjects do not pull the total down.
           if ((allSubjectsComplete[i].getGradeStats()[1] > 0 || allSubjectsComplete[i].getGradeStats()[2] > 0 || allSubjectsComplete[i].getGradeStats()[3] > 0 ||
-                                                                allSubjectsComplete[i].getGradeStats()[4] > 0 || allSubjectsComplete[i].getGradeStats()[5] > 0) && (totalNumberOfPositiveStudents + totalNumberOfSufficientStudents > 0)) {
+                                                                allSubjectsComplete[i].getGradeStats()[4] > 0 || allSubjectsComplete[i].getGradeStats()[5] > 0) && (totalNumberOfPositiveStudents + totalNumberOfInsufficientStudents > 0)) {
 
             // Average over graded students only: grade n counts n points and the divisor leaves
             // out the unassessed. Example: three 5s, one 4 and one 2 give (15 + 4 + 2) / 5 = 4.2.
             tempAvg = (decimal)(allSubjectsComplete[i].getGradeStats()[1] + allSubjectsComplete[i].getGradeStats()[2] * 2 + allSubjectsComplete[i].getGradeStats()[3] * 3 +
-                                allSubjectsComplete[i].getGradeStats()[4] * 4 + allSubjectsComplete[i].getGradeStats()[5] * 5) / (totalNumberOfPositiveStudents + totalNumberOfSufficientStudents);
+                                allSubjectsComplete[i].getGradeStats()[4] * 4 + allSubjectsComplete[i].getGradeStats()[5] * 5) / (totalNumberOfPositiveStudents + totalNumberOfInsufficientStudents);
 
             subjectSum = subjectSum + tempAvg;
             subjectsWithStudents++;
@@ -460,7 +459,7 @@ namespace Statistika {
 
       e.Graphics.DrawRectangle(new Pen(Brushes.Black), 40, 350 + numberOfSubjects * 30, 144, 30);
       e.Graphics.DrawString("Укупно", new Font("Arial", 10, FontStyle.Bold), Brushes.Black, new PointF(40, 350 + numberOfSubjects * 30));
-      decimal total = 0;
+      decimal total;
       // The overall average is the plain mean of the per-subject averages, not weighted by student
       // count. With no graded subject it stays 0 instead of dividing by zero.
       if (subjectsWithStudents > 0)

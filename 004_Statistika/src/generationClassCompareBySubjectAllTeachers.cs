@@ -21,7 +21,7 @@ namespace Statistika
         private int numberOfClasses = 0;
         private int numberOfGenerations = 0;
         private int numberOfAllClasses = 0;
-        private int numberOfPages = 1;
+        private int pageNumber = 1;
         private string comboString = "";
         /// <summary>
         /// getClasses returns a new array that replaces this one on each call.
@@ -348,9 +348,9 @@ namespace Statistika
         /// <param name="e"></param>
         private void printButton_Click(object sender, EventArgs e)
         {
-            // PrintPage is raised once per page, and numberOfPages advances after each page. It
+            // PrintPage is raised once per page, and pageNumber advances after each page. It
             // must restart at 1 on every print or pages would be skipped.
-            this.numberOfPages = 1;
+            this.pageNumber = 1;
             printStatisticsDialog.Document = this.printStatisticsDocument;
             DialogResult result = printStatisticsDialog.ShowDialog();
             if (result == DialogResult.OK)
@@ -376,7 +376,7 @@ namespace Statistika
             // chart. Page 2 holds charts 1 to 3. Page 3 holds charts 4 to 6.
             if (comboString=="Све генерације")
             {                
-                if (numberOfPages==1)
+                if (pageNumber==1)
                 {
                     e.Graphics.FillRectangle(Brushes.Aqua, new Rectangle(140, 100, 170, 13));
                     e.Graphics.DrawString("Предмет", new System.Drawing.Font("Arial", 8, FontStyle.Bold), System.Drawing.Brushes.Black, new System.Drawing.PointF(170, 100));
@@ -412,7 +412,7 @@ namespace Statistika
                     e.HasMorePages = numberOfGenerations > 1;
                 }               
                 else
-                    if (numberOfPages==2)
+                    if (pageNumber==2)
                     {
                         // The charts are stacked at y 100, 400 and 700, three per page.
                         if (numberOfGenerations == 2)
@@ -446,7 +446,7 @@ namespace Statistika
                         }
                     }
                     else
-                        if (numberOfPages==3)
+                        if (pageNumber==3)
                         {
                             if (numberOfGenerations == 5)
                             {
@@ -473,7 +473,7 @@ namespace Statistika
                 
                 // Advanced after every page so the next PrintPage call knows which page it is
                 // drawing.
-                numberOfPages++;
+                pageNumber++;
 
             }
             else

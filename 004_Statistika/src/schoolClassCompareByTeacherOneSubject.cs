@@ -606,7 +606,7 @@ namespace Statistika
         /// <summary>
         /// Same as getTeachersClasses, but limited to a single year group.
         /// </summary>
-        private string[] getTeachersClasses1(string jmbg, int id, string generation)
+        private string[] getTeachersClassesInGeneration(string jmbg, int id, string generation)
         {
             string[] classes = new string[20];
             numberOfClasses = 0;
@@ -696,7 +696,7 @@ namespace Statistika
                         allAvgs[i] = subject.getAverage();
                         // In this branch the subject is lowered and the average padded for
                         // display; the year-group branch adds the raw values.
-                        table.Rows.Add(Helper.lowerString(subjects[i]), classes[i], addZeros(allAvgs[i].ToString()));
+                        table.Rows.Add(Helper.capitalizeFirst(subjects[i]), classes[i], addZeros(allAvgs[i].ToString()));
                     }
 
 
@@ -705,7 +705,7 @@ namespace Statistika
                 }
                 else
                 {
-                    classes = getTeachersClasses1(getTeachersJMBG(teacherComboBox.Text), getSubjectID(subjectComboBox.Text), generationComboBox.Text);
+                    classes = getTeachersClassesInGeneration(getTeachersJMBG(teacherComboBox.Text), getSubjectID(subjectComboBox.Text), generationComboBox.Text);
                     for (i = 0; i < numberOfClasses; i++)
                     {
                         subject = new Subject(getSubjectID(subjectComboBox.Text), conn,

@@ -33,7 +33,7 @@ namespace Statistika
         /// Kept between PrintPage calls: the page being drawn, the table rows and the charts
         /// already drawn. All restart in beginPrint.
         /// </summary>
-        private int numberOfPages = 1;
+        private int pageNumber = 1;
         private int printedRows = 0;
         private int printedCharts = 0;
 
@@ -175,7 +175,7 @@ namespace Statistika
 
         private void beginPrint(object sender, PrintEventArgs e)
         {
-            numberOfPages = 1;
+            pageNumber = 1;
             printedRows = 0;
             printedCharts = 0;
         }
@@ -190,7 +190,7 @@ namespace Statistika
             Font font = new Font("Arial", 8, FontStyle.Bold);
             int bottom = e.PageBounds.Bottom - 50;
             int y = 100;
-            if (numberOfPages == 1)
+            if (pageNumber == 1)
             {
                 e.Graphics.DrawString("Поређење предмета " + firstSubject + " и " + secondSubject + " на нивоу школе", new Font("Arial", 12, FontStyle.Bold),
                                       Brushes.Black, new PointF(100, 50));
@@ -214,7 +214,7 @@ namespace Statistika
                 y += 13;
                 printedRows++;
             }
-            numberOfPages++;
+            pageNumber++;
             if (printedRows < numberOfClasses)
             {
                 e.HasMorePages = true;

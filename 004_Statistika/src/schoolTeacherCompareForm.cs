@@ -38,7 +38,7 @@ namespace Statistika
         /// Kept between PrintPage calls: the page being drawn and the table rows already drawn.
         /// Both restart in beginPrint.
         /// </summary>
-        private int numberOfPages = 1;
+        private int pageNumber = 1;
         private int printedRows = 0;
 
         public schoolTeacherCompareForm(MySqlConnection conn)
@@ -175,7 +175,7 @@ namespace Statistika
 
         private void beginPrint(object sender, PrintEventArgs e)
         {
-            numberOfPages = 1;
+            pageNumber = 1;
             printedRows = 0;
         }
 
@@ -189,7 +189,7 @@ namespace Statistika
             Font font = new Font("Arial", 8, FontStyle.Bold);
             int bottom = e.PageBounds.Bottom - 50;
             int y = 100;
-            if (numberOfPages == 1)
+            if (pageNumber == 1)
             {
                 e.Graphics.DrawString("Поређење наставника на нивоу школе - генерација " + comboString, new Font("Arial", 12, FontStyle.Bold),
                                       Brushes.Black, new PointF(100, 50));
@@ -209,7 +209,7 @@ namespace Statistika
                 y += 13;
                 printedRows++;
             }
-            numberOfPages++;
+            pageNumber++;
             // The chart is 229 pixels high, about 240 units on paper.
             if (printedRows < numberOfTeachers || y + 30 + 240 > bottom)
             {

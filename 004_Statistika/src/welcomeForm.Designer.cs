@@ -49,7 +49,7 @@ namespace Statistika
             this.menuStrip2 = new System.Windows.Forms.MenuStrip();
             this.мениToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemI1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.мenuItemI2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemI2 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemI3 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItemI4 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -218,7 +218,7 @@ namespace Statistika
             this.мениToolStripMenuItem1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
             this.мениToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuItemI1,
-            this.мenuItemI2,
+            this.menuItemI2,
             this.menuItemI3,
             this.menuItemI4,
             this.toolStripSeparator3,
@@ -243,13 +243,13 @@ namespace Statistika
             this.menuItemI1.Text = "I-1 Статистика одељења (аналитичка)";
             this.menuItemI1.Click += new System.EventHandler(this.статистикаОдељењаToolStripMenuItem_Click);
             // 
-            // мenuItemI2
+            // menuItemI2
             // 
-            this.мenuItemI2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.мenuItemI2.Name = "мenuItemI2";
-            this.мenuItemI2.Size = new System.Drawing.Size(579, 22);
-            this.мenuItemI2.Text = "I-2 Статистика одељења (ученичка)";
-            this.мenuItemI2.Click += new System.EventHandler(this.мenuItemI2_Click);
+            this.menuItemI2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.menuItemI2.Name = "menuItemI2";
+            this.menuItemI2.Size = new System.Drawing.Size(579, 22);
+            this.menuItemI2.Text = "I-2 Статистика одељења (ученичка)";
+            this.menuItemI2.Click += new System.EventHandler(this.menuItemI2_Click);
             // 
             // menuItemI3
             // 

@@ -43,7 +43,7 @@ namespace Statistika
         System.Windows.Forms.ToolStripMenuItem menuItemVII;
         System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         System.Windows.Forms.ToolStripMenuItem menuItemVIII;
-        System.Windows.Forms.ToolStripMenuItem мenuItemI2;
+        System.Windows.Forms.ToolStripMenuItem menuItemI2;
         System.Windows.Forms.ToolStripMenuItem menuItemI3;
         System.Windows.Forms.ToolStripMenuItem menuItemI4;
         System.Windows.Forms.ToolStripMenuItem menuItemII_2;
@@ -204,7 +204,7 @@ namespace Statistika
             str.Show();
         }
 
-        private void мenuItemI2_Click(object sender, EventArgs e)
+        private void menuItemI2_Click(object sender, EventArgs e)
         {
             classStatForm2 clf = new classStatForm2(conn, pin,isTeachersPin);
             this.Hide();

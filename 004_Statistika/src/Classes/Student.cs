@@ -329,7 +329,7 @@ namespace Statistika.Classes
                 avg = num / length;
             }
 
-            return (int)Decimal.Floor(avg + (decimal)0.5);
+            return (int)Decimal.Floor(avg + 0.5m);
         }
 
         private void getSubjects() {

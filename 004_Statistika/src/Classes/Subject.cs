@@ -185,7 +185,7 @@ namespace Statistika.Classes
             for (int i = 0; i < numberOfStudents; i++) {
                 int counter = 0;
                 int gradeSum = 0;
-                decimal avg = 0;
+                decimal avg;
                 mySqlCommand = new MySqlCommand("select vrednost from ocena where id_predmeta = @id" +
                     " and jmbg_ucenik = @jmbg and zakljucna = 0 and opisna = 0 and (RBR_KVALIFIKACIONOGP="
                     + "@semester or RBR_KVALIFIKACIONOGP=@alsosemester)"
