@@ -39,7 +39,7 @@ namespace Nastavnicki.Forms
         private Button btnLastStudent;
         private Button btnNextStudent;
         private Form logForm;
-        private Form previuosForm;
+        private Form previousForm;
         private string studentJMBG;
         private string teachersJMBG;
         private string classId;
@@ -478,13 +478,13 @@ namespace Nastavnicki.Forms
         private bool toUpdate = false;
         private bool gradeUpdating=false;
 
-        public FormBehaviorGrading(string studentJMBG, string teachersJMBG, string classId, Form logForm, Form previuosForm, Form subjectForm, Form classesForm, DBConnection dbConnection)
+        public FormBehaviorGrading(string studentJMBG, string teachersJMBG, string classId, Form logForm, Form previousForm, Form subjectForm, Form classesForm, DBConnection dbConnection)
         {
             this.studentJMBG = studentJMBG;
             this.teachersJMBG = teachersJMBG;
             this.classId = classId;
             this.logForm = logForm;
-            this.previuosForm = previuosForm;
+            this.previousForm = previousForm;
             this.dbConnection = dbConnection;
             this.subjectForm = subjectForm;
             this.classesForm = classesForm;
@@ -650,7 +650,7 @@ namespace Nastavnicki.Forms
         {
             backLightThread.Abort();
             this.Close();
-            previuosForm.Show();
+            previousForm.Show();
         }
 
         private void btnClasses_Click(object sender, EventArgs e)
@@ -782,7 +782,7 @@ namespace Nastavnicki.Forms
                 }
                 else if (activeButton != null)
                 {
-                    if (activeButton == (Button)sender)
+                    if (activeButton == button)
                     {
                         EnableMoveButtons();
                         gradeUpdating = false;
@@ -802,7 +802,7 @@ namespace Nastavnicki.Forms
                         gradeUpdating = false;
                         activeButton.Text = "";
                         activeButton.BackColor = Color.White;
-                        activeButton = (Button)sender;
+                        activeButton = button;
                         // Today's date is shown as a placeholder until a grade button is pressed.
                         // Cancelling clears it.
                         activeButton.Text = DateTime.Now.ToShortDateString();
@@ -812,7 +812,7 @@ namespace Nastavnicki.Forms
                 else
                 {
                     DisableMoveButtons();
-                    activeButton = (Button)sender;
+                    activeButton = button;
                     activeButton.Text = DateTime.Now.ToShortDateString();
                     lblPleaseInsertGrade.Show();
                     if (backLightThread.ThreadState.CompareTo(ThreadState.Unstarted) == 0)

@@ -25,11 +25,11 @@ namespace Nastavnicki.Forms
         /// <summary>
         /// The subject teacher's case: the flag is set and the subject id names the teacher's subject.
         /// </summary>
-        private bool descriptive;
+        private bool subjectTeacher;
         private string subjectId;
         private Button chosenStudent;
 
-        public FormClassStudents(DBConnection dbConnection, int term, string classId, Form logForm, Form previousForm, Form subjectForm, Form classesForm, LogedPerson logedPerson, string teachersJMBG, bool descriptive, string subjectId)
+        public FormClassStudents(DBConnection dbConnection, int term, string classId, Form logForm, Form previousForm, Form subjectForm, Form classesForm, LogedPerson logedPerson, string teachersJMBG, bool subjectTeacher, string subjectId)
         {
             this.dbConnection = dbConnection;
             this.term = term;
@@ -39,7 +39,7 @@ namespace Nastavnicki.Forms
             this.subjectForm = subjectForm;
             this.classesForm = classesForm;
             this.teachersJMBG = teachersJMBG;
-            this.descriptive = descriptive;
+            this.subjectTeacher = subjectTeacher;
             this.subjectId = subjectId;
             InitializeComponent();
             this.Text = Helper.SetStringValue("Наставнички-модул-ос 3.1.2", "Nastavnički-modul-os 3.1.2", "Професорски-модул-ос 3.1.2");
@@ -50,7 +50,7 @@ namespace Nastavnicki.Forms
 
         private void makeButtons()
         {
-            foreach (string studentJMBG in descriptive ? DBSelect.getStudentsByClassIdAndSubjectId(classId, subjectId, dbConnection.GetConnection()) : DBSelect.getStudentsByClassId(classId, dbConnection.GetConnection()))
+            foreach (string studentJMBG in subjectTeacher ? DBSelect.getStudentsByClassIdAndSubjectId(classId, subjectId, dbConnection.GetConnection()) : DBSelect.getStudentsByClassId(classId, dbConnection.GetConnection()))
             {
                 Button btn = new Button();
                 btn.FlatAppearance.BorderSize = 0;
@@ -78,7 +78,7 @@ namespace Nastavnicki.Forms
             chosenStudent.BackColor = Color.Yellow;
             btnBehaviour.Enabled = true;
             btnGradesPrint.Enabled = true;
-            if (descriptive && DBSelect.IsDescriptiveSubject(chosenStudent.Tag.ToString(), subjectId, dbConnection.GetConnection()))
+            if (subjectTeacher && DBSelect.IsDescriptiveSubject(chosenStudent.Tag.ToString(), subjectId, dbConnection.GetConnection()))
             {
                 FormDescriptiveSubjectGrading formDescriptiveSubjectGrading = new FormDescriptiveSubjectGrading(chosenStudent.Tag.ToString(), subjectId, classId, this, dbConnection);
                 this.Hide();

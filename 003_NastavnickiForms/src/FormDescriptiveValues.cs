@@ -55,14 +55,13 @@ namespace Nastavnicki.Forms
         private void makeButtons()
         {
 
-            List<GradeValues> listOfGradeValues = new List<GradeValues>();
-            listOfGradeValues = DBSelect.GetGradeValuesByClassIdAndSubjectId(subjectId, dbConnection.GetConnection());
+            List<GradeValues> listOfGradeValues = DBSelect.GetGradeValuesByClassIdAndSubjectId(subjectId, dbConnection.GetConnection());
 
             int count = 1;
             // The visible window is firstValues..lastValues, 1-based to match the btn1..btnN names
             // below, nine buttons at a time.
             firstValues = 1; // za pozicije u listi
-            lastValues = 9;
+            lastValues = MAX_GRADES_FOR_SCROLL;
 
 
             numberOfGrades = listOfGradeValues.Count;

@@ -31,7 +31,7 @@ namespace Nastavnicki.Forms
             InitializeComponent();
             this.Text = Classes.Helper.SetStringValue("Наставнички-модул-ос 3.1.2", "Nastavnički-modul-os 3.1.2", "Професорски-модул-ос 3.1.2");
             makeButtons();
-            setPrinicipalName();
+            setPrincipalName();
             SetTerm();
         }
 
@@ -52,7 +52,7 @@ namespace Nastavnicki.Forms
             }
         }
 
-        private void setPrinicipalName()
+        private void setPrincipalName()
         {
             lblPrincipalName.Text = DBSelect.getPrincipalName(dbConnection.GetConnection());
         }

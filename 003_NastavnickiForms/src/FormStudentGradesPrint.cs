@@ -573,7 +573,7 @@ namespace Nastavnicki.Forms
                         //Predmet + linija
                         e.Graphics.DrawLine(new Pen(Brushes.Black), new System.Drawing.Point(50, positionY), new System.Drawing.Point(770, positionY));
 
-                        if (DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                        if (DBSelect.IsAvgSubject(classId, currentSubjectId.ToString(), dbConnection.GetConnection()))
                         {
                             e.Graphics.DrawString(DBSelect.getSubjectName(currentSubjectId.ToString(), dbConnection.GetConnection()), new Font("Arial", 10, FontStyle.Bold), Brushes.Black, new PointF(50, positionY));
                         }
@@ -622,7 +622,7 @@ namespace Nastavnicki.Forms
                                 {
                                     grades.Add(grade.GetGrade());
                                     e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
-                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
                                     x += 40;
                                 }
                                 //NOTICE
@@ -632,7 +632,7 @@ namespace Nastavnicki.Forms
                                 {
                                     grades.Add(grade.GetGrade());
                                     e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
-                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
                                     x += 40;
                                 }
                             }
@@ -645,7 +645,7 @@ namespace Nastavnicki.Forms
                                 {
                                     grades.Add(grade.GetGrade());
                                     e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY));
-                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 15));
                                     x += 40;
                                 }
                                 //NOTICE
@@ -655,7 +655,7 @@ namespace Nastavnicki.Forms
                                 {
                                     grades.Add(grade.GetGrade());
                                     e.Graphics.DrawString(grade.GetGrade().ToString(), new Font("Arial", 9, FontStyle.Regular), GetGradeColor(grade.GetGradeType()), new PointF(x, positionY + 25));
-                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString().ToString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
+                                    e.Graphics.DrawString(grade.GetDate().ToShortDateString(), new Font("Arial", 5, FontStyle.Regular), Brushes.Black, new PointF(x - 10, positionY + 40));
                                     x += 40;
                                 }
                             }
@@ -669,7 +669,7 @@ namespace Nastavnicki.Forms
                             // average and has a nonzero value. A zero means nothing is recorded, and
                             // it would otherwise pull the overall average down. The same rule applies
                             // to the term and final grades below.
-                            if (subjectAvg != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            if (subjectAvg != 0 && DBSelect.IsAvgSubject(classId, currentSubjectId.ToString(), dbConnection.GetConnection()))
                             {
                                 subjectAvgs.Add(Helper.CalculateAvg(grades));
                             }
@@ -680,7 +680,7 @@ namespace Nastavnicki.Forms
                             // for display.
                             semesterGrade = DBSelect.GetStudentNoticeForSubject(currentSubjectId, studentJMBG, term, dbConnection.GetConnection());
                             e.Graphics.DrawString(Helper.IntToString(semesterGrade), new Font("Arial", 10, FontStyle.Bold), Brushes.DarkRed, new PointF(675, positionY + 20));
-                            if (semesterGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            if (semesterGrade != 0 && DBSelect.IsAvgSubject(classId, currentSubjectId.ToString(), dbConnection.GetConnection()))
                             {
                                 gradesSemester.Add(semesterGrade);
                             }
@@ -689,7 +689,7 @@ namespace Nastavnicki.Forms
                             e.Graphics.DrawString(Helper.SetStringValue("ЗАКЉУЧНА", "ZAKLJUČNA", "ЗАКЉУЧНА"), new Font("Arial", 6, FontStyle.Bold), Brushes.Black, new PointF(715, positionY));
                             finalGrade = DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection());
                             e.Graphics.DrawString(Helper.IntToString(finalGrade), new Font("Arial", 12, FontStyle.Bold), Brushes.DarkRed, new PointF(735, positionY + 20));
-                            if (finalGrade != 0 && DBSelect.IsAvgSubject(classId.ToString(), currentSubjectId.ToString(), dbConnection.GetConnection()))
+                            if (finalGrade != 0 && DBSelect.IsAvgSubject(classId, currentSubjectId.ToString(), dbConnection.GetConnection()))
                             {
                                 gradesFinal.Add(DBSelect.GetConcluded(studentJMBG, currentSubjectId, term, dbConnection.GetConnection()));
                             }
@@ -806,33 +806,33 @@ namespace Nastavnicki.Forms
         /// </summary>
         private bool canFit(int subjectId, int currentPositionY, int term, bool descriptiveSubject)
         {
-            int firstGrade;
-            int secondGrade;
+            int firstSemester;
+            int secondSemester;
 
-            // Term 1 uses grade kinds 1 and 2 and other terms use 3 and 4, the same split
+            // Term 1 uses semesters 1 and 2 and other terms use 3 and 4, the same split
             // printSection reads.
             if (term == 1)
             {
-                firstGrade = 1;
-                secondGrade = 2;
+                firstSemester = 1;
+                secondSemester = 2;
             }
             else
             {
-                firstGrade = 3;
-                secondGrade = 4;
+                firstSemester = 3;
+                secondSemester = 4;
             }
 
             if (descriptiveSubject)
             {
                 currentPositionY += 20;
 
-                foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), firstGrade, dbConnection.GetConnection()))
+                foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), firstSemester, dbConnection.GetConnection()))
                 {
                     currentPositionY += descriptionHeight(grade);
                 }
                 currentPositionY += 20;
 
-                foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), secondGrade, dbConnection.GetConnection()))
+                foreach (StudentGrade grade in DBSelect.GetStudentGradesWithoutConcluded(studentJMBG, subjectId.ToString(), secondSemester, dbConnection.GetConnection()))
                 {
                     currentPositionY += descriptionHeight(grade);
                 }
