@@ -583,8 +583,8 @@ namespace Nastavnicki.Forms
                         }
                         if (descriptiveSubject)
                         {
-                            // The steps canFit counts: 20 before the term's first grade kind, its
-                            // second kind and the concluded grades (from all of the subject's
+                            // The steps canFit counts: 20 before the term's first semester, its
+                            // second semester and the concluded grades (from all of the subject's
                             // grades), 20 after them, and 15, 30 or 45 for each description by its
                             // length. A descriptive subject has no average, term or final grade.
                             positionY += 20;
@@ -612,7 +612,7 @@ namespace Nastavnicki.Forms
                             {
                                 //INSTANTANEOUS
                                 int x = 290;
-                                // Term 1 reads grade kinds 1 and 2, and any other term reads 3 and 4,
+                                // Term 1 reads semesters 1 and 2, and any other term reads 3 and 4,
                                 // matching the codes in GetSemester and canFit. Grades are laid out 40
                                 // apart from x = 290, so the eighth grade lands at 290 + 7*40 = 570.
                                 // Each date goes 15 below its grade in 5pt text, shifted 10 to the
